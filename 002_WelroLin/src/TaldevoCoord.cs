@@ -4,9 +4,7 @@
  * text after its first colon. Dms keeps an angle both as degree, minute and second parts and as
  * radians, and converts between the two and to and from several string layouts. The settings
  * reader uses Dms to turn DD:MM:SS text into radians, and the settings writer uses it to turn
- * radians back into that text. NORRIMEXMultiNEH_BLH_XYZ holds stateless maths: Cartesian to geodetic
- * and back, a full-angle and a small-angle seven-parameter transform, and a plane four-parameter
- * transform.
+ * radians back into that text.
  */
 using System;
 using System.Collections.Generic;
@@ -500,7 +498,8 @@ namespace WelroLin
     /// </summary>
     public class Dms
     {
-        public enum StringType { DDMM_MM, DD_MM_SS, Radian, DD_DDDDD }; // 度分秒字符串类型：DDDMM.mmmm; DDD:MM:SS.SSSS;弧度;度
+        public enum StringType { DDMM_MM, DD_MM_SS, Radian, DD_DDDDD, NoSection,
+            DMS = DD_MM_SS, E_Dms = DD_MM_SS, Degree_MinuteSecond = DD_MM_SS, DD = DD_DDDDD }; // 度分秒字符串类型：DDDMM.mmmm; DDD:MM:SS.SSSS;弧度;度;DDD.MMSSsss(无分隔)
         public double d; // 度
         public double m; // 分
         public double s; // 秒
@@ -590,6 +589,14 @@ namespace WelroLin
                         m = (int)((tmpdd - d) * 60);
                         s = ((tmpdd - d) - m / 60.0) * 3600;
                         break;
+                    case StringType.NoSection:
+                        // Packed DDD.MMSSsss: "22.3030123" gives d = 22, m = 30, s = 30.123.
+                        string[] parts = strSource.Split('.');
+                        string mmss = (parts.Length > 1 ? parts[1] : "").PadRight(4, '0');
+                        d = double.Parse(parts[0]);
+                        m = double.Parse(mmss.Substring(0, 2));
+                        s = double.Parse(mmss.Substring(2, 2) + "." + mmss.Substring(4) + "0");
+                        break;
                     default:
                         break;
                 }
@@ -633,192 +640,5 @@ namespace WelroLin
             }
             return strResult;
         }
-    }
-
-    /// <summary>
-    /// Stateless maths; every method takes its ellipsoid or transform parameters as arguments.
-    /// </summary>
-    public class NORRIMEXMultiNEH_BLH_XYZ
-    {
-
-        /// <summary>
-        /// Converts Earth-centred X, Y, Z to latitude, longitude and height; the f argument is the
-        /// inverse flattening, and the latitude comes from a single non-iterative closed-form step.
-        /// </summary>
-        public static bool XYZtoBLH(double a, double f, double Xin, double Yin, double Zin, ref double latOut, ref double longiOut, ref double heiOut)
-        {
-
-            double e1;
-            double rr, Lat, LL, B0, N0, H;
-
-            double c = 0, am = 0;
-            // Turns inverse flattening (for example 298.257223563) into the flattening, after
-            // which e1 = a(1 − f) is the semi-minor axis.
-            f = 1 / f;
-            e1 = a - a * f;
-
-            rr = System.Math.Sqrt((Xin * Xin + Yin * Yin));
-
-
-            // am is the first eccentricity √(a² − b²)/a and c is the second √(a² − b²)/b, with b
-            // held in e1.
-            am = System.Math.Sqrt(a * a - e1 * e1) / a;
-            c = System.Math.Sqrt(a * a - e1 * e1) / e1;
-
-            H = System.Math.Sqrt(rr * rr + Zin * Zin);
-
-            LL = 180.0 + System.Math.Atan(Yin / Xin) * 180.0 / System.Math.PI;   //经度
-
-            // B0 is a first estimate of the latitude from the ratio of Z to the axial distance rr;
-            // the next line corrects it with the cubed sine and cosine terms for the whole result.
-            B0 = System.Math.Atan(e1 * Zin * (1.0 + c * c * e1 / H) / a / rr);
-            Lat = System.Math.Atan((Zin + c * c * e1 * System.Math.Pow(System.Math.Sin(B0), 3.0)) / (rr - am * am * a * System.Math.Pow(System.Math.Cos(B0), 3.0)));
-
-            // N0 here is a·√(1 − e²sin²φ), the term the height formula on the next line needs, so
-            // height = rr·cosφ + Z·sinφ − N0.
-            N0 = a * System.Math.Sqrt(1 - Math.Pow(am * System.Math.Sin(Lat), 2.0));
-
-            H = rr * System.Math.Cos(Lat) + Zin * System.Math.Sin(Lat) - N0;
-
-
-            // Latitude and longitude are returned in degrees, whereas BLHtoXYZ takes them in
-            // radians.
-            latOut = Lat * 180.0 / System.Math.PI;
-            longiOut = LL;
-            heiOut = H;
-
-            return true;
-        }
-
-
-        /// <summary>
-        /// Converts latitude and longitude in radians plus height in metres to Earth-centred X, Y,
-        /// Z; f is again the inverse flattening.
-        /// </summary>
-        public static bool BLHtoXYZ(double a ,double f,double Bin, double Lin, double Hin, ref double Xout, ref double Yout, ref double Zout)
-        {
-
-            double e1;
-            double am;
-
-            f = 1 / f;
-            e1 = a - a * f;
-            am = System.Math.Sqrt(a * a - e1 * e1) / a;
-
-            // W = √(1 − e²sin²B) and N = a/W is the prime-vertical radius; at the equator W = 1,
-            // so N = a.
-            double W = System.Math.Sqrt(1 - am * am * System.Math.Sin(Bin) * System.Math.Sin(Bin));
-            double N = a / W;
-
-            Xout = (N + Hin) * System.Math.Cos(Bin) * System.Math.Cos(Lin);
-            Yout = (N + Hin) * System.Math.Cos(Bin) * System.Math.Sin(Lin);
-            Zout = (N * (1 - am * am) + Hin) * System.Math.Sin(Bin);
-            return true;
-        }
-
-        /// <summary>
-        /// 通用的
-        /// </summary>
-        /// <param name="scLike975">尺度(ppm)</param>
-        public static void XYZtoXYZ_By7BigPara_Bursa(double dX, double dY, double dZ, double wX, double wY, double wZ, double scLike975, ref double XinOut, ref double YinOut, ref double ZinOut)
-        {
-            // Builds the full rotation matrix from rotations about the axes given in radians, so
-            // large angles are handled exactly. For small angles it reduces to 1, wZ, −wY / −wZ,
-            // 1, wX / wY, −wX, 1, the same terms XYZtoXYZ_Small uses.
-            double a = System.Math.Cos(wY) * System.Math.Cos(wZ);
-            double b = System.Math.Cos(wY) * System.Math.Sin(wZ);
-            double c = -System.Math.Sin(wY);
-            double d = System.Math.Sin(wX) * System.Math.Sin(wY) * System.Math.Cos(wZ) - System.Math.Cos(wX) * System.Math.Sin(wZ);
-            double e = System.Math.Sin(wX) * System.Math.Sin(wY) * System.Math.Sin(wZ) + System.Math.Cos(wX) * System.Math.Cos(wZ);
-            double f = System.Math.Sin(wX) * System.Math.Cos(wY);
-            double l = System.Math.Cos(wX) * System.Math.Sin(wY) * System.Math.Cos(wZ) + System.Math.Sin(wX) * System.Math.Sin(wZ);
-            double g = System.Math.Cos(wX) * System.Math.Sin(wY) * System.Math.Sin(wZ) - System.Math.Sin(wX) * System.Math.Cos(wZ);
-            double h = System.Math.Cos(wX) * System.Math.Cos(wY);
-
-            // Rotation comes first, then the ppm scale, then the shift, and the result overwrites
-            // the input point.
-            double Xs = a * XinOut + b * YinOut + c * ZinOut;
-            double Ys = d * XinOut + e * YinOut + f * ZinOut;
-            double Zs = l * XinOut + g * YinOut + h * ZinOut;
-
-            // Scale is in ppm: 2 ppm on 6,378,137 m adds about 12.76 m.
-            Xs = Xs * (1 + scLike975 * 1e-6);
-            Ys = Ys * (1 + scLike975 * 1e-6);
-            Zs = Zs * (1 + scLike975 * 1e-6);
-
-            Xs = Xs + dX;
-            Ys = Ys + dY;
-            Zs = Zs + dZ;
-
-            XinOut =  Xs;
-            YinOut =  Ys;
-            ZinOut = Zs;
-        }
-
-
-        /// <summary>
-        /// 小角度七参数模型
-        /// </summary>
-        /// <param name="scLike975">尺度(ppm)</param>
-        public static void XYZtoXYZ_Small(double dX, double dY, double dZ, double wX, double wY, double wZ, double scLike975, double X, double Y, double Z, ref double X1, ref double Y1, ref double Z1)
-        {
-            // Linearised seven-parameter transform with rotations in arcseconds, unlike the
-            // full-angle version, which takes radians; the scale applies only to the coordinate
-            // terms, not to the rotation terms.
-            double x1, y1, z1;
-            //角秒单位 wx,wy,wz 
-
-            double wrx =wX / 3600.0 / 180.0 * System.Math.PI;
-            double wry =wY / 3600.0 / 180.0 * System.Math.PI;
-            double wrz =wZ / 3600.0 / 180.0 * System.Math.PI;
-
-            // A rotation of 1″ is about 4.848e-6 rad, so with Y = 4,000,000 m the wrz·Y term moves
-            // x by about 19.4 m.
-            x1 = dX + (1 + scLike975 * 1e-6) * X + wrz * Y - wry * Z;
-            y1 = dY + (1 + scLike975 * 1e-6) * Y - wrz * X + wrx * Z;
-            z1 = dZ + (1 + scLike975 * 1e-6) * Z + wry * X - wrx * Y;
-            X1 = x1;
-            Y1 = y1;
-            Z1 = z1;
-
-           
-        }
-
-        /// <summary>
-        /// Same small-angle formula, but the point is replaced in place; x1, y1 and z1 hold the
-        /// results so every line still reads the original inputs.
-        /// </summary>
-        public static void XYZtoXYZ_Small(double dX, double dY, double dZ, double wX, double wY, double wZ, double scLike975,   ref double XinOut, ref double YinOut, ref double ZinOut)
-        {
-            double x1, y1, z1;
-            //角秒单位 wx,wy,wz 
-
-
-            double wrx = wX / 3600.0 / 180.0 * System.Math.PI;
-            double wry = wY / 3600.0 / 180.0 * System.Math.PI;
-            double wrz = wZ / 3600.0 / 180.0 * System.Math.PI;
-
-            x1 = dX + (1 + scLike975 * 1e-6) * XinOut + wrz * YinOut - wry * ZinOut;
-            y1 = dY + (1 + scLike975 * 1e-6) * YinOut - wrz * XinOut + wrx * ZinOut;
-            z1 = dZ + (1 + scLike975 * 1e-6) * ZinOut + wry * XinOut - wrx * YinOut;
-            XinOut = x1;
-            YinOut = y1;
-            ZinOut = z1;
-
-
-        }
-        /// <summary>
-        /// 四参数--坐标转换
-        /// </summary>
-        /// <param name="sc">sc就是FourPara的值</param>
-        public static void ConvertXyToXyByFourPara(double xIn, double yIn, double dX, double dY, double rotate, double sc, ref double xOut, ref double yOut)
-        {
-             // Plane similarity transform with rotate in radians and sc as a factor near 1: rotate
-             // = π/2 and sc = 1 take (1, 0) to (dX, dY + 1).
-             xOut = dX + sc * xIn * System.Math.Cos(rotate) - sc * yIn * System.Math.Sin(rotate);
-            yOut = dY + sc * xIn* System.Math.Sin(rotate)+ sc * yIn * System.Math.Cos(rotate);
-        }
-
-
     }
 }
