@@ -69,7 +69,7 @@ namespace WelroLin
                 NORRIMEXMultiNEH_BLH_XYZ.XYZtoBLH(para.ElliDesA, para.ElliDesF, Xsrt, Ysrt, Zsrt, ref B, ref L, ref H);
                 hOut = H;
 
-                BLtoNE_desEllip(para, B, L, ref norOut, ref easOut);
+                BLtoNE_desEllip(para, B * Math.PI / 180, L * Math.PI / 180, ref norOut, ref easOut);
 
                 // 2. 4 para
                 NORRIMEXMultiNEH_BLH_XYZ.ConvertXyToXyByFourPara(norOut,easOut, para.dx4, para.dy4, para.r4, para.sc4, ref norOut, ref easOut);

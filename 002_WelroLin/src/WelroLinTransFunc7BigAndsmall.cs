@@ -629,6 +629,8 @@ namespace WelroLin
                 if ((t6s + 1.0) != 1.0)
                 {
                     a[i6s] = (a[i6s] - jxb) / t6s;
+                    // alpha goes on R's diagonal; jxb is reused as the loops' accumulator.
+                    double alpha6s = jxb;
                     for (j6s = k6s + 1; j6s <= m - 1; j6s++)
                     {
                         int f6s = j6s * n + k6s;
@@ -664,7 +666,7 @@ namespace WelroLin
                             a[i6s1] = a[i6s1] - 2 * jxb * a[u6s * n + k6s];
                         }
                     }
-                    a[i6s] = jxb;
+                    a[i6s] = alpha6s;
                     for (int u6s = k6s + 1; u6s <= m - 1; u6s++)
                     {
                         a[u6s * n + k6s] = 0;
@@ -869,14 +871,14 @@ namespace WelroLin
                 }
             }
 
-            // Index 2 converts X, Y, Z to B, L, H and then projects B, L; index 1 projects B, L
-            // and keeps H; index 0 is already plane coordinates.
+            // Index 2 converts X, Y, Z to B, L, H (degrees, turned into radians) and then projects
+            // B, L; index 1 projects B, L and keeps H; index 0 is already plane coordinates.
             if (idxDES == 2)
             {
                 for (int i = 0; i < norBXdes.Count; i++)
                 {
                     NORRIMEXMultiNEH_BLH_XYZ.XYZtoBLH(paraCo.ElliDesA, paraCo.ElliDesF, norBXdes[i], easLYdes[i], heiHZdes[i], ref Brad, ref Lrad, ref Zrslt);
-                    NORRIMEXMainConvert.BLtoNE_desEllip(paraCo, Brad, Lrad, ref Xrslt, ref Yrslt);
+                    NORRIMEXMainConvert.BLtoNE_desEllip(paraCo, Brad * Math.PI / 180.0, Lrad * Math.PI / 180.0, ref Xrslt, ref Yrslt);
                     xValArrDes.Add(Xrslt);
                     yValArrDes.Add(Yrslt);
                     zValArrDes.Add(Zrslt);
@@ -917,7 +919,9 @@ namespace WelroLin
                 tempZ = zValArrSrt[i];
                 if (!paraCo.IsBigAngle7)
                 {
-                    NORRIMEXMultiNEH_BLH_XYZ.XYZtoXYZ_Small(sevenIn.DX, sevenIn.DY, sevenIn.DZ, sevenIn.WX, sevenIn.WY, sevenIn.WZ, sevenIn.K,
+                    // The solver's rotations are radians; XYZtoXYZ_Small takes arc-seconds.
+                    NORRIMEXMultiNEH_BLH_XYZ.XYZtoXYZ_Small(sevenIn.DX, sevenIn.DY, sevenIn.DZ,
+                        sevenIn.WX * 3600 * 180 / Math.PI, sevenIn.WY * 3600 * 180 / Math.PI, sevenIn.WZ * 3600 * 180 / Math.PI, sevenIn.K,
                         ref tempX, ref tempY, ref tempZ);
                 }
                 else
