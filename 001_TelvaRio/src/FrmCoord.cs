@@ -161,9 +161,11 @@ namespace TelvaRio
         /// </summary>
         public void saveUIparaToTxt()
         {
-            // A fresh object is filled entirely from the controls, so values shown only on removed
-            // or hidden tabs are still written.
+            // The object starts from the file, so values with no control (the curved-surface fit
+            // origin) are kept; every control then overwrites its own value, so values shown only
+            // on removed or hidden tabs are still written.
             ParaCoord paraFile = new ParaCoord();
+            CTools.ReadParaSetting("ParaCoord.txt", ref paraFile);
             paraFile.EllipSrtName = this.cboEllipsSrt.Text;
             paraFile.ElliSrtA = CTools.parseDouble(this.txtSrtA.Text);
             paraFile.ElliSrtF = CTools.parseDouble(this.txtSrt1f.Text);
