@@ -566,24 +566,26 @@ namespace TelvaRio
                     else if (radDesBLH.Checked) //输出BLH
                     {
                         // Target plane N/E goes back to radians through NEtoBL_srtEllip and is
-                        // shown in degrees; this branch writes only the B and L boxes.
+                        // shown in degrees, with the corrected height.
                         NORRIMEXMainConvert.NEtoBL_srtEllip(pcIn, outMidBLHN, outMidBLHE, ref outDesNorBurserX, ref outDesEasBurserY);
                         txtDesNorBorX.Text = (outDesNorBurserX*180/Math.PI).ToString("F14");
                         txtDesEorLorY.Text = (outDesEasBurserY * 180 / Math.PI).ToString("F14");
+                        txtDeshorHorZ.Text = outMidBLHH.ToString("F14");
 
                        
                     }
                     else if (radDesXYZ.Checked)//输出XYZ
                     {
-                        // Target plane N/E goes to radians, then to Cartesian on the target
-                        // ellipsoid; only the X and Y boxes are written.
+                        // Target plane N/E goes to radians, then with the corrected height to
+                        // Cartesian on the target ellipsoid.
                         NORRIMEXMainConvert.NEtoBL_srtEllip(pcIn, outMidBLHN, outMidBLHE, ref outDesNorBurserX, ref outDesEasBurserY);
 
                         //大地转XYZ
                         NORRIMEXMultiNEH_BLH_XYZ.BLHtoXYZ(pcIn.ElliDesA, pcIn.ElliDesF, outDesNorBurserX, outDesEasBurserY, 
-                            outDesHorIn7para, ref outDesNorX, ref outDesEasY, ref outDesHorBurserZ);
+                            outMidBLHH, ref outDesNorX, ref outDesEasY, ref outDesHorBurserZ);
                         txtDesNorBorX.Text = outDesNorX.ToString("F4");
                         txtDesEorLorY.Text = outDesEasY.ToString("F4");
+                        txtDeshorHorZ.Text = outDesHorBurserZ.ToString("F4");
                        
                     }
                     #endregion
