@@ -66,6 +66,19 @@ namespace TelvaRio.Tests
         }
 
         /// <summary>
+        /// Answers a file dialog by typing path as the file name and pressing Open or Save.
+        /// </summary>
+        public static Action<Form> ChooseFile(string path)
+        {
+            return dialog =>
+            {
+                foreach (ComboBox box in dialog.Controls.OfType<ComboBox>().Where(c => c.GetType() == typeof(ComboBox) && c.DropDownStyle != ComboBoxStyle.DropDownList))
+                    box.Text = path;
+                dialog.Controls.OfType<Button>().First(b => b.Text == "Open" || b.Text == "Save").PerformClick();
+            };
+        }
+
+        /// <summary>
         /// Runs action and closes the message box it shows; returns null when none appeared.
         /// </summary>
         public static string ExpectMessage(Action action)
