@@ -77,13 +77,6 @@ namespace TelvaRio.Tests
                 .Select(r => double.Parse((string)r.Cells[column].Value, CultureInfo.InvariantCulture));
         }
 
-        static ParaCoord Saved()
-        {
-            var p = new ParaCoord();
-            CTools.ReadParaSetting("ParaCoord.txt", ref p);
-            return p;
-        }
-
         [Fact]
         public void ImportFillsTheGridAndExportWritesTheSameLayout()
         {
@@ -117,7 +110,7 @@ namespace TelvaRio.Tests
                     Assert.All(Residuals(frm, col), v => Assert.True(Math.Abs(v) <= 0.0011, v.ToString()));
                 Assert.NotNull(Ui.ExpectMessage(() => Ui.Click(frm, "btnSaveParaToTxt_Click")));
             }
-            ParaCoord p = Saved();
+            ParaCoord p = Ui.Saved();
             Assert.True(p.IsUsing7para);
             Assert.False(p.IsUsing4para);
             Assert.Equal("北京54", p.EllipDesName);
@@ -175,7 +168,7 @@ namespace TelvaRio.Tests
                 Ui.Click(frm, "btnCalc4paraFixH_Click");
                 Assert.NotNull(Ui.ExpectMessage(() => Ui.Click(frm, "btnSaveParaToTxt_Click")));
             }
-            ParaCoord p = Saved();
+            ParaCoord p = Ui.Saved();
             Assert.True(p.IsUsing4para && p.IsUsingHeiFix && !p.IsUsing7para);
             Assert.Equal(2, p.HeiMode);
             Assert.Equal(0.0015, p.r4, 7);

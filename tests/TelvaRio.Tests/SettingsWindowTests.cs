@@ -9,13 +9,6 @@ namespace TelvaRio.Tests
 {
     public class SettingsWindowTests
     {
-        static ParaCoord Saved()
-        {
-            var p = new ParaCoord();
-            CTools.ReadParaSetting("ParaCoord.txt", ref p);
-            return p;
-        }
-
         [Fact]
         public void LoadsEditsAndSavesParaCoord()
         {
@@ -48,7 +41,7 @@ namespace TelvaRio.Tests
                 Ui.Get<TextBox>(frm, "txtFixHa").Text = "3";
                 Ui.Click(frm, "btnSet_Click");
             }
-            ParaCoord p = Saved();
+            ParaCoord p = Ui.Saved();
             Assert.Equal("CGCS2000", p.EllipDesName);
             Assert.Equal(298.257222101, p.ElliDesF);
             Assert.Equal(Geo.Rad(114), p.L0, 12);
@@ -71,7 +64,7 @@ namespace TelvaRio.Tests
         public void SaveKeepsTheCurvedSurfaceOriginItHasNoControlFor()
         {
             Ui.NewWorkDir();
-            ParaCoord p = Saved();
+            ParaCoord p = Ui.Saved();
             p.SouthWhenFixH = 2500000; p.WestWhenFixH = 470000;
             CTools.SaveParaSettingTxt(p, "ParaCoord.txt");
             using (var frm = new FrmCoord())
@@ -79,8 +72,8 @@ namespace TelvaRio.Tests
                 frm.Show();
                 Ui.Click(frm, "btnSet_Click");
             }
-            Assert.Equal(2500000, Saved().SouthWhenFixH);
-            Assert.Equal(470000, Saved().WestWhenFixH);
+            Assert.Equal(2500000, Ui.Saved().SouthWhenFixH);
+            Assert.Equal(470000, Ui.Saved().WestWhenFixH);
         }
 
         [Fact]

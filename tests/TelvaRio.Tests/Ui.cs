@@ -21,6 +21,16 @@ namespace TelvaRio.Tests
             return dir;
         }
 
+        /// <summary>
+        /// ParaCoord.txt of the working folder as the windows read it.
+        /// </summary>
+        public static WelroLin.ParaCoord Saved()
+        {
+            var p = new WelroLin.ParaCoord();
+            WelroLin.CTools.ReadParaSetting("ParaCoord.txt", ref p);
+            return p;
+        }
+
         public static T Get<T>(object form, string field)
         {
             return (T)form.GetType().GetField(field, BindingFlags.Instance | BindingFlags.NonPublic | BindingFlags.Public).GetValue(form);
