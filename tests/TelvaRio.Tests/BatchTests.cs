@@ -17,19 +17,18 @@ namespace TelvaRio.Tests
             "2,0,0,0,112.48076610376,23.08078191628,8.097,0" };
 
         [Theory]
-        [InlineData(false)]
-        [InlineData(true)]
-        public void EveryRecordIsConvertedIntoADatFileBesideIt(bool fourParameters)
+        [InlineData(0)]
+        [InlineData(4)]
+        [InlineData(7)]
+        public void EveryRecordIsConvertedIntoADatFileBesideIt(int parameters)
         {
             string dir = Ui.NewWorkDir();
-            if (fourParameters)
-            {
-                var p = new ParaCoord();
-                CTools.ReadParaSetting("ParaCoord.txt", ref p);
-                p.IsUsing4para = true; p.dx4 = -250.5; p.dy4 = 130.25; p.r4 = 0.0015; p.sc4 = 1.00002;
-                p.IsUsingHeiFix = true; p.HeiMode = 0; p.abcdefWhenHeight[0] = 3;
-                CTools.SaveParaSettingTxt(p, "ParaCoord.txt");
-            }
+            ParaCoord p = Ui.Saved();
+            p.IsUsing4para = parameters == 4; p.dx4 = -250.5; p.dy4 = 130.25; p.r4 = 0.0015; p.sc4 = 1.00002;
+            p.IsUsingHeiFix = parameters == 4; p.HeiMode = 0; p.abcdefWhenHeight[0] = 3;
+            p.IsUsing7para = parameters == 7; p.dx7 = -120.5; p.dy7 = 80.25; p.dz7 = 60.75;
+            p.rx7 = 1.5 * Geo.Sec; p.ry7 = -2 * Geo.Sec; p.rz7 = 3.25 * Geo.Sec; p.sc7 = 4.5;
+            CTools.SaveParaSettingTxt(p, "ParaCoord.txt");
             string input = Path.Combine(dir, "line1.csv");
             File.WriteAllLines(input, Lines);
             using (var frm = new FrmMain())
@@ -44,10 +43,17 @@ namespace TelvaRio.Tests
                 Assert.Empty(Application.OpenForms.OfType<Form_success>());
             }
             double n = 2559557.860, e = 479733.946, h = 8.097;
-            if (fourParameters)
+            if (parameters == 4)
             {
                 NORRIMEXMultiNEH_BLH_XYZ.ConvertXyToXyByFourPara(2559557.860, 479733.946, -250.5, 130.25, 0.0015, 1.00002, ref n, ref e);
                 h -= 3;
+            }
+            else if (parameters == 7)
+            {
+                double x = -2274233.919, y = 5409626.258, z = 2490529.150, b = 0, l = 0;
+                NORRIMEXMultiNEH_BLH_XYZ.XYZtoXYZ_Small(-120.5, 80.25, 60.75, 1.5, -2, 3.25, 4.5, ref x, ref y, ref z);
+                NORRIMEXMultiNEH_BLH_XYZ.XYZtoBLH(Geo.BjA, Geo.BjF, x, y, z, ref b, ref l, ref h);
+                NORRIMEXMainConvert.BLtoNE_desEllip(p, Geo.Rad(b), Geo.Rad(l), ref n, ref e);
             }
             string[] output = File.ReadAllLines(Path.Combine(dir, "line1.dat"));
             Assert.Equal(2, output.Length);
