@@ -12,19 +12,26 @@ namespace WelroLin
         public static void CalcProjectionLattoNor(double a, double f, double B0, double L0,
             double NConst, double EConst, double K, double B, double L, ref double norOut, ref double easOut)
         {
-            double e = ProjectionMercator.Eccentricity(f);
-            double n = Math.Sin(B0);
-            double aF = a * K * ProjectionLambertCC2SP.M(e, B0) / (n * Math.Pow(ProjectionMercator.IsometricT(e, B0), n));
+            double e = ProjectionMercator.Eccentricity(f), n = Math.Sin(B0);
+            double aF = Tangent(a, e, B0, K);
             Cone(aF, n, e, B0, L0, NConst, EConst, B, L, ref norOut, ref easOut);
         }
 
         public static void CalcProjectionNorToLat(double a, double f, double B0, double L0,
             double NConst, double EConst, double K, double Nor, double Eas, ref double Bat, ref double Lgt)
         {
-            double e = ProjectionMercator.Eccentricity(f);
-            double n = Math.Sin(B0);
-            double aF = a * K * ProjectionLambertCC2SP.M(e, B0) / (n * Math.Pow(ProjectionMercator.IsometricT(e, B0), n));
+            double e = ProjectionMercator.Eccentricity(f), n = Math.Sin(B0);
+            double aF = Tangent(a, e, B0, K);
             ConeInverse(aF, n, e, B0, L0, NConst, EConst, Nor, Eas, ref Bat, ref Lgt);
+        }
+
+        /// <summary>
+        /// Radius factor a·K·F of the cone touching the parallel B0 (constant n = sin B0).
+        /// </summary>
+        private static double Tangent(double a, double e, double B0, double K)
+        {
+            double n = Math.Sin(B0);
+            return a * K * ProjectionLambertCC2SP.M(e, B0) / (n * Math.Pow(ProjectionMercator.IsometricT(e, B0), n));
         }
 
         /// <summary>
