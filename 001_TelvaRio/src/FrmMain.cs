@@ -168,8 +168,8 @@ namespace TelvaRio
             for (int i = 0; i <listStrIn.Count ; i++)
             {
                 string[] str1=listStrIn[i].Split(',');
-                // The first field is kept as the point label for every line, before the format is
-                // chosen.
+                // The first field is kept as the point label before the format is chosen; the
+                // final else takes it back when no format matches.
                 listLinepointNo.Add(str1[0]);
                 // The formats are told apart in a fixed order: field count first, then the shape
                 // of fields 2, 4 and 5. With four fields, latitude comes from field 2, longitude
@@ -240,6 +240,10 @@ namespace TelvaRio
                     dmstemp.FromString(str7, Dms.StringType.DMS); //字符型L转成Radian
                     listSrteas.Add(dmstemp.Radian);
                     listSrthor.Add(CTools.parseDouble(str1[str1.Length - 2]));
+                }
+                else
+                {
+                    listLinepointNo.RemoveAt(listLinepointNo.Count - 1);
                 }
             }
             
@@ -830,7 +834,7 @@ namespace TelvaRio
         }
 
         /// <summary>
-        /// Appends every ellipsoid name to both combo boxes, then selects the entries whose names
+        /// Refills both combo boxes with every ellipsoid name, then selects the entries whose names
         /// match EllipSrtName and EllipDesName in ParaCoord.txt. Setting SelectedIndex also fires
         /// the SelectedIndexChanged handlers, which fill the a and 1/f boxes from Ellipse.txt.
         /// </summary>
@@ -838,6 +842,8 @@ namespace TelvaRio
         {
             List<EllipAandF> listEllips = new List<EllipAandF>();
             CTools.ReadEllips("Ellipse.txt", listEllips);
+            cboSrtEllips.Items.Clear();
+            cboDesEllips.Items.Clear();
             for (int i = 0; i < listEllips.Count; i++)
             {
                 cboSrtEllips.Items.Add(listEllips[i].NameEllip);

@@ -10,10 +10,12 @@ namespace TelvaRio.Tests
     public class BatchConversionTests
     {
         // FrmMain's sample point (B 23.135505323°, L 112.802128066°, H 8.097) in two layouts
-        // getLocalNorEas reads: four fields with DD:MM:SS, and packed DDD.MMSSsss in fields 4-5.
+        // getLocalNorEas reads: four fields with DD:MM:SS, and packed DDD.MMSSsss in fields 4-5;
+        // a record in neither layout between them is skipped.
         static readonly string[] Lines = {
             "0,header,line,dropped",
             "1,23:08:07.8191628,112:48:07.6610376,8.097",
+            "9,unknown,layout,a,b,c",
             "2,0,0,0,112.48076610376,23.08078191628,8.097,0" };
 
         [Theory]

@@ -37,7 +37,7 @@ namespace TelvaRio.Tests
                 Assert.False(Ui.Get<TextBox>(frm, "txtFixHb").Visible);
 
                 Ui.Get<TextBox>(frm, "txtLonCenter").Text = "114:00:00.0000";
-                Ui.Get<TextBox>(frm, "txtXrotate7para").Text = "1.5";
+                Ui.Get<TextBox>(frm, "txtXrotate7para").Text = "75.5";
                 Ui.Get<TextBox>(frm, "txtFixHa").Text = "3";
                 Ui.Click(frm, "btnSet_Click");
             }
@@ -45,7 +45,7 @@ namespace TelvaRio.Tests
             Assert.Equal("CGCS2000", p.EllipDesName);
             Assert.Equal(298.257222101, p.ElliDesF);
             Assert.Equal(Geo.Rad(114), p.L0, 12);
-            Assert.Equal(1.5 * Geo.Sec, p.rx7, 15);
+            Assert.Equal(75.5 * Geo.Sec, p.rx7, 15);
             Assert.True(p.IsUsingHeiFix);
             Assert.Equal(0, p.HeiMode);
             Assert.Equal(3, p.abcdefWhenHeight[0]);
@@ -56,7 +56,7 @@ namespace TelvaRio.Tests
                 Application.DoEvents();
                 Assert.Equal("CGCS2000", Ui.Text(again, "cboEllipsDes"));
                 Assert.Equal("114:00:00.0000", Ui.Text(again, "txtLonCenter"));
-                Assert.Equal(1.5, double.Parse(Ui.Text(again, "txtXrotate7para")), 9);
+                Assert.Equal(75.5, double.Parse(Ui.Text(again, "txtXrotate7para")), 9);
             }
         }
 
