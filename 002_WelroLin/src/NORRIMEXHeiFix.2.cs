@@ -184,7 +184,7 @@ namespace WelroLin
             return heiOut;
         }
         /// <summary>
-        /// Type 0 subtracts the surface correction from the source height but type 1 adds it after
+        /// Types 0 and 1 subtract the surface correction from the source height, type 1 after
         /// projecting; type 2 gives zero.
         /// </summary>
         public static double GetOnePtsHeiWhenOnCurvedSurface2(ParaCoord pcIn, int typeSrt012NeBlXY,
@@ -204,7 +204,7 @@ namespace WelroLin
             double easOut = 0;
             NORRIMEXMainConvert.BLtoNE_srtEllip(pcIn, northIn, easIn, ref norOut, ref easOut);
             heiOut = GetOnePtsHeiWhenOnCurvedSurface(norOut, easOut, fNorth, fEast, abcdefIn);
-            heiOut += heiSrt;
+            heiOut = heiSrt - heiOut;
             return heiOut;
         }
         /// <summary>
@@ -325,15 +325,15 @@ namespace WelroLin
             {
                 double nor = north - abcIn[3];
                 double eas = east - abcIn[4];
-                heiOut1 = abcIn[0] + abcIn[1] * nor + abcIn[2] * eas;
+                heiOut1 = abcIn[2] + abcIn[0] * nor + abcIn[1] * eas;
             }
             return heiOut1;
         }
         public static double GetLocalHeightBySrtAndSubHeiPlaneAbc(List<double> abcIn,
             double northSrt, double eastSrt, double heiSrt)
         {
-            double locHeiTmp = GetHeightCorrectionByPlaneABC(abcIn, northSrt, eastSrt);
-            locHeiTmp += heiSrt;
+            double locHeiTmp = GetHeightCorrectionByPlaneABC_diffWithHGOs012(abcIn, northSrt, eastSrt);
+            locHeiTmp = heiSrt - locHeiTmp;
             return locHeiTmp;
         }
         public static void GetLocalHeightBySrtAndSubHeiPlaneAbc(List<double> abcIn,

@@ -349,7 +349,7 @@ namespace WelroLin
             {
                 double nTranslate = north - abcIn[3];
                 double eTranslate = east - abcIn[4];
-                he = abcIn[0] + abcIn[1] * nTranslate + abcIn[2] * eTranslate;
+                he = abcIn[2] + abcIn[0] * nTranslate + abcIn[1] * eTranslate;
             }
             return he;
         }
@@ -373,14 +373,15 @@ namespace WelroLin
         }
 
         /// <summary>
-        /// Adds the plane value, with the constant read from abcIn[0], to the source height.
+        /// Subtracts the plane value, read in the order the plane fit writes it, from the source
+        /// height, as the list version does.
         /// </summary>
         public static double GetLocalHeightBySrtAndSubHeiPlaneAbc(
             List<double> abcIn,
             double northSrt, double eastSrt, double heiSrt)
         {
 
-            return GetHeightCorrectionByPlaneABC(abcIn, northSrt, eastSrt) + heiSrt;
+            return heiSrt - GetHeightCorrectionByPlaneABC_diffWithHGOs012(abcIn, northSrt, eastSrt);
         }
 
         /// <summary>

@@ -10,7 +10,7 @@ namespace WelroLin
             double xSrt = 0;
             double ySrt = 0;
             double zSrt = 0;
-            // Height is left unchanged by every branch except the ones that subtract a correction,
+            // Height is left unchanged by every branch except the ones that apply a correction,
             // so an unmatched flag combination still returns false with hOut holding the input
             // height.
             hOut = H;
@@ -19,7 +19,7 @@ namespace WelroLin
             // Seven-parameter path only: rotations stored in radians are scaled to arc seconds
             // here, and B, L from XYZtoBLH are taken as degrees and converted to radians before
             // projecting on the destination ellipsoid.
-            if (para.IsUsing7para == true && para.IsUsing4para == false && para.iTypeHeiFix != 0)
+            if (para.IsUsing7para == true && para.IsUsing4para == false)
             {
                 NORRIMEXMultiNEH_BLH_XYZ.BLHtoXYZ(para.ElliSrtA, para.ElliSrtF, B, L, H, ref xSrt, ref ySrt, ref zSrt);
                 NORRIMEXMultiNEH_BLH_XYZ.XYZtoXYZ_Small(para.dx7, para.dy7, para.dz7,
@@ -35,7 +35,7 @@ namespace WelroLin
                 NORRIMEXMultiNEH_BLH_XYZ.ConvertXyToXyByFourPara(nsrt, esrt, para.dx4, para.dy4, para.r4, para.sc4, ref norOut, ref easOut);
                 double hgoAP = 0;
                 hgoAP = getLocalHcorrectionByWgs84H_final(para, norOut, easOut);
-                hOut = hOut - hgoAP;
+                hOut = hOut + hgoAP;
                 return true;
             }
             else if (para.IsUsing7para == true && para.IsUsing4para == true && para.iTypeHeiFix != 0)
@@ -45,7 +45,7 @@ namespace WelroLin
                     para.rx7, para.ry7, para.rz7, para.sc7, ref xSrt, ref ySrt, ref zSrt);
                 NORRIMEXMultiNEH_BLH_XYZ.XYZtoBLH(para.ElliDesA, para.ElliDesF, xSrt, ySrt, zSrt, ref B, ref L, ref H);
                 hOut = H;
-                BLtoNE_desEllip(para, B, L, ref norOut, ref easOut);
+                BLtoNE_desEllip(para, B * Math.PI / 180.0, L * Math.PI / 180.0, ref norOut, ref easOut);
                 NORRIMEXMultiNEH_BLH_XYZ.ConvertXyToXyByFourPara(norOut, easOut, para.dx4, para.dy4, para.r4, para.sc4, ref norOut, ref easOut);
                 return true;
             }
@@ -60,8 +60,10 @@ namespace WelroLin
             {
                 double hgoAP = 0;
                 BLtoNE_srtEllip(para, B, L, ref nsrt, ref esrt);
+                norOut = nsrt;
+                easOut = esrt;
                 hgoAP = getLocalHcorrectionByWgs84H_final(para, nsrt, esrt);
-                hOut = hOut - hgoAP;
+                hOut = hOut + hgoAP;
                 return true;
             }
             return false;
@@ -246,9 +248,9 @@ namespace WelroLin
             return rt;
         }
         /// <summary>
-        /// Returns the value to subtract from an ellipsoidal height; zero when no fix is set. Type
-        /// 2 reads a geoid grid file under GeoH named by HeiModeOrGgfName; any other nonzero type
-        /// treats that same string as a mode code from 0 to 3.
+        /// Returns the negated correction, to add to an ellipsoidal height; zero when no fix is
+        /// set. Type 2 reads a geoid grid file under GeoH named by HeiModeOrGgfName; any other
+        /// nonzero type treats that same string as a mode code from 0 to 3.
         /// </summary>
         public static double getLocalHcorrectionByWgs84H_final(ParaCoord para, double norOrLatSrt, double easOrLonSrt)
         {

@@ -257,9 +257,10 @@ namespace WelroLin
 
         /// <summary>
         /// Returns only the correction at a grid point. HeiMode 0 gives the single stored constant.
-        /// HeiMode 1 gives the plane abc[0] + abc[1]·N + abc[2]·E. HeiMode 2 gives the curved
-        /// surface with a zero false origin, or 0 if fewer than six coefficients are stored. Any
-        /// other mode gives 0. Modes 0 and 1 index the list directly, so an empty list throws
+        /// HeiMode 1 gives the plane in the order the plane fit writes it, abc[2] + abc[0]·N +
+        /// abc[1]·E. HeiMode 2 gives the curved surface about the stored SouthWhenFixH and
+        /// WestWhenFixH origin, or 0 if fewer than six coefficients are stored. Any other mode
+        /// gives 0. Modes 0 and 1 index the list directly, so an empty list throws
         /// ArgumentOutOfRangeException.
         /// </summary>
         private static double getLocalHcorrectionByWgs84H(ParaCoord para, double nor, double eas)
@@ -273,11 +274,11 @@ namespace WelroLin
                     break;
                 case 1:
                     heightPart = NORRIMEXHeiFix.
-                        GetHeightCorrectionByPlaneABC(para.abcdefWhenHeight, nor, eas);
+                        GetHeightCorrectionByPlaneABC_diffWithHGOs012(para.abcdefWhenHeight, nor, eas);
                     break;
                 case 2:
                     heightPart = NORRIMEXHeiFix.
-                        GetOnePtsHeiWhenOnCurvedSurface(nor, eas, 0, 0, para.abcdefWhenHeight);
+                        GetOnePtsHeiWhenOnCurvedSurface(nor, eas, para.SouthWhenFixH, para.WestWhenFixH, para.abcdefWhenHeight);
                     break;
             }
             return heightPart;

@@ -31,9 +31,8 @@ namespace WelroLin
             dEPl2 = dEl2 * dEl2;
             double R;
             R = Math.Sqrt(Math.Pow(dW, 2) + Math.Pow(Zin, 2));
-            // Atan of Y/X only covers ±90°; adding 180 fixes the result to one half-plane, and X =
-            // 0 divides by zero.
-            longiOut = 180 + Math.Atan(Yin / Xin) * 180d / Math.PI;
+            // Atan2 covers all four quadrants, giving longitudes in (-180°, 180°].
+            longiOut = Math.Atan2(Yin, Xin) * 180d / Math.PI;
             // Closed-form latitude through a parametric angle, without iteration; latitude is in
             // radians until the final conversion.
             dArgument = Math.Atan((b * Zin * (1 + (dEl2 * dEl2 * b / R)))

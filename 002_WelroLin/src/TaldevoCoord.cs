@@ -207,8 +207,9 @@ namespace WelroLin
 
             paraOut.IsUsingHeiFix = getBoolTrueOrFalse(getRightStringWhenColon(Allline[32]));
             paraOut.HeiMode = ParseInt(getRightStringWhenColon(Allline[33]));
-            // The six height coefficients are appended to abcdefWhenHeight, so entries already in
-            // it stay first; SaveParaSettingTxt writes back entries 0 to 5.
+            // The six height coefficients replace any already in abcdefWhenHeight, so entries 0 to
+            // 5, which SaveParaSettingTxt writes back, are the file's.
+            paraOut.abcdefWhenHeight.Clear();
             paraOut.abcdefWhenHeight.Add(parseDouble(getRightStringWhenColon(Allline[34])));
             paraOut.abcdefWhenHeight.Add(parseDouble(getRightStringWhenColon(Allline[35])));
             paraOut.abcdefWhenHeight.Add(parseDouble(getRightStringWhenColon(Allline[36])));

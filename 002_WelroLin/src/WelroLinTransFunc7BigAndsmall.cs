@@ -328,8 +328,11 @@ namespace WelroLin
             double resutHalfHalf = calcCanChaPingFangHe(par7SubHalf);
             // This is the vertex of the parabola through (0, a), (0.5, b), (1, c): 0.5 + 0.25(a −
             // c)/(a − 2b + c). With a = 100, b = 30 and c = 20 the denominator is 60 and the step
-            // is 0.5 + 0.25·80/60 ≈ 0.833. A result of 1 means the full Gauss-Newton step.
-            double subHalfOneAndEnd = 0.5 + 0.25 * (result0OneOne - resultEndEnd) / (result0OneOne - 2 * resutHalfHalf + resultEndEnd);
+            // is 0.5 + 0.25·80/60 ≈ 0.833. A result of 1 means the full Gauss-Newton step, which
+            // is also taken when the sums have no minimum to find (equal sums at convergence give a
+            // zero denominator).
+            double subHalfOneAndEnd = (result0OneOne - 2 * resutHalfHalf + resultEndEnd) > 0
+                ? 0.5 + 0.25 * (result0OneOne - resultEndEnd) / (result0OneOne - 2 * resutHalfHalf + resultEndEnd) : 1.0;
             return subHalfOneAndEnd;
         }
         //	残差平方和

@@ -31,7 +31,7 @@ namespace TelvaRio.Tests
             CTools.SaveParaSettingTxt(p, path);
             Assert.Equal(42, File.ReadAllLines(path).Length);
 
-            var q = new ParaCoord();
+            var q = Geo.Para();
             Assert.True(CTools.ReadParaSetting(path, ref q));
             foreach (var field in typeof(ParaCoord).GetFields().Where(f => f.FieldType != typeof(List<double>)))
             {

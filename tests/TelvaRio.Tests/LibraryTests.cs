@@ -23,6 +23,11 @@ namespace TelvaRio.Tests
             Assert.Equal(-2274233.919, x, 5);
             Assert.Equal(5409626.258, y, 5);
             Assert.Equal(2490529.150, z, 5);
+
+            // The closed-form routine, east of Greenwich where X is positive.
+            NORRIMEXMultiNEH_BLH_XYZ.BLHtoXYZ(WgsA, WgsF, Rad(23), Rad(30), 100, ref x, ref y, ref z);
+            NORRIMEXMultiNEH_BLH_XYZ.deling_XYZtoBLH(WgsA, WgsF, x, y, z, ref b, ref l, ref h);
+            Assert.Equal(23, b, 7); Assert.Equal(30, l, 9); Assert.Equal(100, h, 3);
         }
 
         [Fact]
@@ -126,6 +131,14 @@ namespace TelvaRio.Tests
             p.IsUsingHeiFix = true; p.HeiMode = 0; p.abcdefWhenHeight = new List<double> { 3, 0, 0, 0, 0, 0 };
             Assert.True(NORRIMEXMainConvert.BLH2xyh(p, b, l, 8.097, ref n, ref e, ref h));
             Assert.Equal(n4, n, 6); Assert.Equal(5.097, h, 9);
+            // The plane and the curved surface as the parameter window saves them.
+            p.HeiMode = 1; p.abcdefWhenHeight = new List<double> { 2e-5, -3e-5, 1.5, 0, 0, 0 };
+            Assert.True(NORRIMEXMainConvert.BLH2xyh(p, b, l, 8.097, ref n, ref e, ref h));
+            Assert.Equal(8.097 - (1.5 + 2e-5 * n4 - 3e-5 * e4), h, 6);
+            p.HeiMode = 2; p.abcdefWhenHeight = new List<double> { 1.2, 3e-4, -2e-4, 0, 0, 0 };
+            p.SouthWhenFixH = n4 - 100; p.WestWhenFixH = e4 - 200;
+            Assert.True(NORRIMEXMainConvert.BLH2xyh(p, b, l, 8.097, ref n, ref e, ref h));
+            Assert.Equal(8.097 - (1.2 + 0.03 - 0.04), h, 6);
 
             // Seven parameters: the result is the target-ellipsoid projection of the shifted point.
             p.IsUsing4para = false; p.IsUsingHeiFix = false; p.IsUsing7para = true;

@@ -58,6 +58,10 @@ namespace TelvaRio.Tests
             Assert.Equal(Rad(0.5), p.WX, 8); Assert.Equal(Rad(-0.3), p.WY, 8); Assert.Equal(Rad(1.2), p.WZ, 8);
             Assert.Equal(3, p.K, 3);
 
+            // Points that need no shift at all: the sums agree at convergence.
+            NORRIMEX7Para none = NORRIMEXCal7BigAndSmall.Cal7BigAndSmall(para, 2, 2, l[0], l[1], l[2], l[0], l[1], l[2]);
+            Assert.Equal(0, none.DX, 6); Assert.Equal(0, none.WZ, 12); Assert.Equal(0, none.K, 6);
+
             var err = Lists(3);
             NORRIMEXCal7BigAndSmall.GetCanChaWhen7para(para, p, 2, 2, l[0], l[1], l[2], l[3], l[4], l[5], err[0], err[1], err[2]);
             Assert.All(err.SelectMany(e => e), v => Assert.True(Math.Abs(v) < 0.001, v.ToString()));
@@ -182,6 +186,7 @@ namespace TelvaRio.Tests
             var local = new List<double>();
             NORRIMEXHeiFix.GetLocalHeightBySrtAndSubHeiPlaneAbc(abc, N.Take(3).ToList(), E.Take(3).ToList(), hs, local);
             for (int i = 0; i < 3; i++) Assert.Equal(hd[i], local[i], 4);
+            Assert.Equal(hd[0], NORRIMEXHeiFix.GetLocalHeightBySrtAndSubHeiPlaneAbc(abc, N[0], E[0], hs[0]), 4);
         }
 
         [Fact]
