@@ -79,14 +79,11 @@ namespace TelvaRio
             this.txtXpan7para.Text=parainfo.dx7.ToString("F12");
             this.txtYpan7para.Text=parainfo.dy7.ToString("F12");
             this.txtZpan7para.Text=parainfo.dz7.ToString("F12");
-            dms.Radian=parainfo.rx7;
             // Save treats this box as total seconds of arc and converts it with π/180/3600, so
             // the displayed value must come back in the same unit, degrees and minutes included.
-            this.txtXrotate7para.Text=((dms.Radian * 180.0 / Math.PI * 3600.0).ToString("F14"));
-            dms.Radian=parainfo.ry7;
-            this.txtYrotate7para.Text=((dms.Radian * 180.0 / Math.PI * 3600.0).ToString("F14"));
-            dms.Radian=parainfo.rz7;
-            this.txtZrotate7para.Text=((dms.Radian * 180.0 / Math.PI * 3600.0).ToString("F14"));
+            this.txtXrotate7para.Text=((parainfo.rx7 * 180.0 / Math.PI * 3600.0).ToString("F14"));
+            this.txtYrotate7para.Text=((parainfo.ry7 * 180.0 / Math.PI * 3600.0).ToString("F14"));
+            this.txtZrotate7para.Text=((parainfo.rz7 * 180.0 / Math.PI * 3600.0).ToString("F14"));
             this.txtScale7para.Text=parainfo.sc7.ToString("F14");
             this.chk4para.Checked=parainfo.IsUsing4para;
             this.txtXpan4para.Text=parainfo.dx4.ToString("F14");

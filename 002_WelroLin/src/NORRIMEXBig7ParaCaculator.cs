@@ -304,7 +304,8 @@ namespace WelroLin
             // Example: R(0)=4, R(0.5)=1, R(1)=0 gives 0.5 + 0.25·4/2 = 1.0. If the three sums have
             // no minimum (equal or on a line, so the denominator is not positive), the full step 1
             // is taken.
-            numOfdk = (d1 - 2 * d2 + d3) > 0 ? 0.5 + ((1.0 / 4.0) * ((d1 - d3) / (d1 - 2 * d2 + d3))) : 1.0;
+            double curvature = d1 - 2 * d2 + d3;
+            numOfdk = curvature > 0 ? 0.5 + ((1.0 / 4.0) * ((d1 - d3) / curvature)) : 1.0;
 
             //返回1个改正数，主要是对设置的初值的改正数进行收敛运算，目的是减少运算次数
             //返回值 表示改正数

@@ -331,8 +331,8 @@ namespace WelroLin
             // is 0.5 + 0.25·80/60 ≈ 0.833. A result of 1 means the full Gauss-Newton step, which
             // is also taken when the sums have no minimum to find (equal sums at convergence give a
             // zero denominator).
-            double subHalfOneAndEnd = (result0OneOne - 2 * resutHalfHalf + resultEndEnd) > 0
-                ? 0.5 + 0.25 * (result0OneOne - resultEndEnd) / (result0OneOne - 2 * resutHalfHalf + resultEndEnd) : 1.0;
+            double curvature = result0OneOne - 2 * resutHalfHalf + resultEndEnd;
+            double subHalfOneAndEnd = curvature > 0 ? 0.5 + 0.25 * (result0OneOne - resultEndEnd) / curvature : 1.0;
             return subHalfOneAndEnd;
         }
         //	残差平方和
