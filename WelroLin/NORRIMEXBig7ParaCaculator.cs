@@ -245,23 +245,23 @@ namespace WelroLin
         /// <summary>
         /// 通过XYZ2000坐标 和平差后的7参数，得到目标坐标
         /// </summary>
-        /// <param name="numArray1">平差后的7参数</param>
+        /// <param name="parameters">平差后的7参数</param>
         /// <returns>返回目标坐标，根据XYZ2000计算得出的</returns>
-        private double[] calTargetPointsXYZ(double[] numArray1)
+        private double[] calTargetPointsXYZ(double[] parameters)
         {
             // Returns a flat array x,y,z per point so it lines up with the residual vector.
             double[] arrRe = new double[m_LenMul3];
             NORRIMEX7Para sevenPar = new NORRIMEX7Para();
 
-            sevenPar.DX = numArray1[0];
-            sevenPar.DY = numArray1[1];
-            sevenPar.DZ = numArray1[2];
-            sevenPar.WX = numArray1[3];
-            sevenPar.WY = numArray1[4];
-            sevenPar.WZ = numArray1[5];
+            sevenPar.DX = parameters[0];
+            sevenPar.DY = parameters[1];
+            sevenPar.DZ = parameters[2];
+            sevenPar.WX = parameters[3];
+            sevenPar.WY = parameters[4];
+            sevenPar.WZ = parameters[5];
             // Converts the raw factor to ppm because calcNewPointBy7BigPara divides K by 1e6
             // again.
-            sevenPar.K = ((numArray1[6]) - 1.0) * 1000000.0;
+            sevenPar.K = ((parameters[6]) - 1.0) * 1000000.0;
             for (int i = 0; i < m_LenMul3 / 3; i++)
             {
                 WLSXYZ xyz = this.calcNewPointBy7BigPara(m_arrPointsSource[i], sevenPar);
@@ -315,13 +315,13 @@ namespace WelroLin
         /// <summary>
         /// 计算残差平方和
         /// </summary>
-        /// <param name="numArray1">参数的值，7个参数</param>
+        /// <param name="parameters">参数的值，7个参数</param>
         /// <returns>返回残差平方和</returns>
-        private double calcCanChaPingFangHe(double[] numArray1)
+        private double calcCanChaPingFangHe(double[] parameters)
         {
             double rs = 0.0;
             //要进行7参数转换为目标坐标
-            double[] numArray = this.calTargetPointsXYZ(numArray1);
+            double[] numArray = this.calTargetPointsXYZ(parameters);
             double[] numArray2 = new double[m_LenMul3]; //由测量点存入
             for (int i = 0; i < m_LenMul3 / 3; i++)
             {

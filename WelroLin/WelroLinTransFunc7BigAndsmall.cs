@@ -107,30 +107,23 @@ namespace WelroLin
             m_7paraInit0[5] = 0.1;
             m_7paraInit0[6] = 1;
 
-            Matrix txByAtbi;
-            Matrix L;
-            Matrix IL;
-            Matrix E;
-            Matrix V, R;
-            txByAtbi = new Matrix();
-            L = new Matrix();
-            IL = new Matrix();
-            E = new Matrix();
-            V = new Matrix();
-            R = new Matrix();
+            Matrix svdU = new Matrix();
+            Matrix svdV = new Matrix();
+            Matrix V = new Matrix();
+            Matrix pseudoInverse = new Matrix();
 
 
 
-            // numX counts passes. fMulK0 keeps the previous pass's scale factor for the stall test
-            // and starts at 0.
-            int numX = 0;
-            double fMulK0 = 0;
+            // pass counts passes. previousScale keeps the previous pass's scale factor for the stall
+            // test and starts at 0.
+            int pass = 0;
+            double previousScale = 0;
             do
             {
                 // Caps the loop at 100 passes; the parameters from the last pass are returned
                 // whether or not the corrections fell below the threshold.
-                if (numX >= 100) break;
-                numX++;
+                if (pass >= 100) break;
+                pass++;
                 //	计算根据每个源点计算的新向目标点的系数矩阵 注 共和目标点同数
                 calc_matrix12mul7When4pts();
                 //	计算目标点地心坐标系统			
@@ -141,170 +134,169 @@ namespace WelroLin
                 // Residual per point is the observed target minus the target computed from the
                 // current parameters; an observed X of 100.50 against a computed 100.20 gives
                 // 0.30.
-                for (int i6s = 0; i6s < m_LenMul3 / 3; i6s++)
+                for (int i = 0; i < m_LenMul3 / 3; i++)
                 {
-                    p = m_arrPointsTarget[i6s];
-                    m_subValueXsX_YsY_ZsZ[3 * i6s] = p.X - m_XYZingTargetBy7paraing[3 * i6s];
-                    m_subValueXsX_YsY_ZsZ[3 * i6s + 1] = p.Y - m_XYZingTargetBy7paraing[3 * i6s + 1];
-                    m_subValueXsX_YsY_ZsZ[3 * i6s + 2] = p.Z - m_XYZingTargetBy7paraing[3 * i6s + 2];
+                    p = m_arrPointsTarget[i];
+                    m_subValueXsX_YsY_ZsZ[3 * i] = p.X - m_XYZingTargetBy7paraing[3 * i];
+                    m_subValueXsX_YsY_ZsZ[3 * i + 1] = p.Y - m_XYZingTargetBy7paraing[3 * i + 1];
+                    m_subValueXsX_YsY_ZsZ[3 * i + 2] = p.Z - m_XYZingTargetBy7paraing[3 * i + 2];
                 }
 
                 // Gauss-Newton step: solve A·v ≈ L in the least-squares sense for a correction v
                 // to the seven parameters.
                 Matrix A = new Matrix(matrix12mul7When4pts);
-                L = new Matrix(m_LenMul3, 1, m_subValueXsX_YsY_ZsZ);
+                Matrix L = new Matrix(m_LenMul3, 1, m_subValueXsX_YsY_ZsZ);
 
-                LEquations aqZhaoLeast = new LEquations(A, L);
+                LEquations equations = new LEquations(A, L);
                 // The solver writes the correction into V, which is read back next; 1e-13 is the
                 // tolerance handed to it.
-                aqZhaoLeast.GetRootsetGinv(V, R, txByAtbi, IL, 1e-13);
+                equations.GetRootsetGinv(V, pseudoInverse, svdU, svdV, 1e-13);
 
                 m_arr1mul7WuCha = V.GetData();
                 // The full correction is not applied directly. It is scaled by the step length
                 // that minimizes a parabola fitted to the squared residual sums, which limits
                 // overshoot when the starting rotations are far from the answer.
-                double dMulK = threeKindsOf7ParaQuan();
+                double step = threeKindsOf7ParaQuan();
                 for (int j = 0; j < 7; j++)
                 {
-                    m_7paraInit0[j] = m_7paraInit0[j] + dMulK * m_arr1mul7WuCha[j];
+                    m_7paraInit0[j] = m_7paraInit0[j] + step * m_arr1mul7WuCha[j];
                 }
 
                 //	加个安全带  无限轮回的缓兵之计
-                if (numX >= 10)
+                if (pass >= 10)
                 {
                     // After ten passes the loop stops early once the scale factor has settled: the
                     // previous factor is within 0.001 of ±1 and this pass moved it by no more than
                     // 1e-6. This ends runs whose other corrections keep hovering just above 1e-8.
-                    if (Math.Abs(Math.Abs(fMulK0) - 1) <= 0.001)
+                    if (Math.Abs(Math.Abs(previousScale) - 1) <= 0.001)
                     {
-                        if (Math.Abs(fMulK0 - m_7paraInit0[6]) <= 0.000001)			//	百万分之一
+                        if (Math.Abs(previousScale - m_7paraInit0[6]) <= 0.000001)			//	百万分之一
                         {
-                            numX++;
+                            pass++;
                             break;
                         }
                     }
                 }
                 // Stored after the test so that the next pass compares against this pass's scale
                 // factor.
-                fMulK0 = m_7paraInit0[6];
+                previousScale = m_7paraInit0[6];
                 //	安全带到此
             } while (Math.Abs(m_arr1mul7WuCha[0]) > 1e-08 || Math.Abs(m_arr1mul7WuCha[1]) > 1e-08
                 || Math.Abs(m_arr1mul7WuCha[2]) > 1e-08 || Math.Abs(m_arr1mul7WuCha[3]) > 1e-08
                 || Math.Abs(m_arr1mul7WuCha[4]) > 1e-08 || Math.Abs(m_arr1mul7WuCha[5]) > 1e-08
                 || Math.Abs(m_arr1mul7WuCha[6]) > 1e-08 || Math.Abs(Math.Abs(m_7paraInit0[6]) - 1) >= 1e-05);
 
-            NORRIMEX7Para resRslNorrimexPara = new NORRIMEX7Para();
+            NORRIMEX7Para result = new NORRIMEX7Para();
 
 
-            resRslNorrimexPara.DX = m_7paraInit0[0];
-            resRslNorrimexPara.DY = m_7paraInit0[1];
-            resRslNorrimexPara.DZ = m_7paraInit0[2];
-            resRslNorrimexPara.WX = m_7paraInit0[3];
-            resRslNorrimexPara.WY = m_7paraInit0[4];
-            resRslNorrimexPara.WZ = m_7paraInit0[5];
+            result.DX = m_7paraInit0[0];
+            result.DY = m_7paraInit0[1];
+            result.DZ = m_7paraInit0[2];
+            result.WX = m_7paraInit0[3];
+            result.WY = m_7paraInit0[4];
+            result.WZ = m_7paraInit0[5];
             // Stored as (factor − 1)·1e6, so a factor of 1.0000025 gives K = 2.5.
-            resRslNorrimexPara.K = (m_7paraInit0[6] - 1.0) * 1000000.0;
+            result.K = (m_7paraInit0[6] - 1.0) * 1000000.0;
             // Rotations are solved without bounds and can drift past a full turn, so they are
             // folded back inside ±2π before returning.
-            resRslNorrimexPara.WX = GetRadianWhenMoreThan2PiOrLessThanNegative2Pi(resRslNorrimexPara.WX);
-            resRslNorrimexPara.WY = GetRadianWhenMoreThan2PiOrLessThanNegative2Pi(resRslNorrimexPara.WY);
-            resRslNorrimexPara.WZ = GetRadianWhenMoreThan2PiOrLessThanNegative2Pi(resRslNorrimexPara.WZ);
+            result.WX = GetRadianWhenMoreThan2PiOrLessThanNegative2Pi(result.WX);
+            result.WY = GetRadianWhenMoreThan2PiOrLessThanNegative2Pi(result.WY);
+            result.WZ = GetRadianWhenMoreThan2PiOrLessThanNegative2Pi(result.WZ);
 
 
-            return resRslNorrimexPara;
+            return result;
         }
         //	计算七参数解算中的矩阵
         private void calc_matrix12mul7When4pts()
         {
-            // The first three values are row one of the rotation matrix built in
-            // calcNewPointBy7BigPara; exA11 to exA13 are row two and exA21 to exA23 are row three,
-            // all at the current rotations. The derivatives below are built from them so that they
+            // fA11 to fA33 are the rotation matrix built in calcNewPointBy7BigPara, at the current
+            // rotations. The derivatives below are built from them so that they
             // match that forward model.
             double[] par0 = m_7paraInit0;
-            double m_fArr2ZhouY_0 = Math.Cos(par0[4]) * Math.Cos(par0[5]);
-            double fDetaZ = Math.Cos(par0[4]) * Math.Sin(par0[5]);
-            double m_fArr3ZhouZ_0 = -Math.Sin(par0[4]);
-            double exA11 = Math.Sin(par0[3]) * Math.Sin(par0[4]) * Math.Cos(par0[5]) - Math.Cos(par0[3]) * Math.Sin(par0[5]);
-            double exA12 = Math.Sin(par0[3]) * Math.Sin(par0[4]) * Math.Sin(par0[5]) + Math.Cos(par0[3]) * Math.Cos(par0[5]);
-            double exA13 = Math.Sin(par0[3]) * Math.Cos(par0[4]);
-            double exA21 = Math.Cos(par0[3]) * Math.Sin(par0[4]) * Math.Cos(par0[5]) + Math.Sin(par0[3]) * Math.Sin(par0[5]);
-            double exA22 = Math.Cos(par0[3]) * Math.Sin(par0[4]) * Math.Sin(par0[5]) - Math.Sin(par0[3]) * Math.Cos(par0[5]);
-            double exA23 = Math.Cos(par0[3]) * Math.Cos(par0[4]);
+            double fA11 = Math.Cos(par0[4]) * Math.Cos(par0[5]);
+            double fA12 = Math.Cos(par0[4]) * Math.Sin(par0[5]);
+            double fA13 = -Math.Sin(par0[4]);
+            double fA21 = Math.Sin(par0[3]) * Math.Sin(par0[4]) * Math.Cos(par0[5]) - Math.Cos(par0[3]) * Math.Sin(par0[5]);
+            double fA22 = Math.Sin(par0[3]) * Math.Sin(par0[4]) * Math.Sin(par0[5]) + Math.Cos(par0[3]) * Math.Cos(par0[5]);
+            double fA23 = Math.Sin(par0[3]) * Math.Cos(par0[4]);
+            double fA31 = Math.Cos(par0[3]) * Math.Sin(par0[4]) * Math.Cos(par0[5]) + Math.Sin(par0[3]) * Math.Sin(par0[5]);
+            double fA32 = Math.Cos(par0[3]) * Math.Sin(par0[4]) * Math.Sin(par0[5]) - Math.Sin(par0[3]) * Math.Cos(par0[5]);
+            double fA33 = Math.Cos(par0[3]) * Math.Cos(par0[4]);
 
-            // For each point, the exA*, exB* and exC* values are derivatives with respect to the
-            // second rotation, the third rotation and the scale factor. Suffix 10 belongs to the X
-            // row, 11Arr to Y and 12Arr to Z. The rotation derivatives carry the scale factor
+            // For each point, the *ByWY, *ByWZ and *Rotated values are derivatives of the x, y and z
+            // rows with respect to the second rotation, the third rotation and the scale factor. The
+            // rotation derivatives carry the scale factor
             // because the forward model scales after rotating.
-            for (int i6s = 0; i6s < m_LenMul3 / 3; i6s++)
+            for (int i = 0; i < m_LenMul3 / 3; i++)
             {
-                double exA10 = par0[6] * (-Math.Sin(par0[4]) * Math.Cos(par0[5]) * m_arrPointsSource[i6s].X - Math.Sin(par0[4]) * Math.Sin(par0[5]) * m_arrPointsSource[i6s].Y - Math.Cos(par0[4]) * m_arrPointsSource[i6s].Z);
-                double exB10 = par0[6] * (-fDetaZ * m_arrPointsSource[i6s].X + m_fArr2ZhouY_0 * m_arrPointsSource[i6s].Y);
-                double exC10 = m_fArr2ZhouY_0 * m_arrPointsSource[i6s].X + fDetaZ * m_arrPointsSource[i6s].Y + m_fArr3ZhouZ_0 * m_arrPointsSource[i6s].Z;
+                double xByWY = par0[6] * (-Math.Sin(par0[4]) * Math.Cos(par0[5]) * m_arrPointsSource[i].X - Math.Sin(par0[4]) * Math.Sin(par0[5]) * m_arrPointsSource[i].Y - Math.Cos(par0[4]) * m_arrPointsSource[i].Z);
+                double xByWZ = par0[6] * (-fA12 * m_arrPointsSource[i].X + fA11 * m_arrPointsSource[i].Y);
+                double xRotated = fA11 * m_arrPointsSource[i].X + fA12 * m_arrPointsSource[i].Y + fA13 * m_arrPointsSource[i].Z;
 
-                double exA11Arr = par0[6] * (m_fArr2ZhouY_0 * Math.Sin(par0[3]) * m_arrPointsSource[i6s].X + fDetaZ * Math.Sin(par0[3]) * m_arrPointsSource[i6s].Y - Math.Sin(par0[3]) * Math.Sin(par0[4]) * m_arrPointsSource[i6s].Z);
-                double exB11Arr = par0[6] * (-exA12 * m_arrPointsSource[i6s].X + exA11 * m_arrPointsSource[i6s].Y);
-                double exC11Arr = exA11 * m_arrPointsSource[i6s].X + exA12 * m_arrPointsSource[i6s].Y + exA13 * m_arrPointsSource[i6s].Z;
+                double yByWY = par0[6] * (fA11 * Math.Sin(par0[3]) * m_arrPointsSource[i].X + fA12 * Math.Sin(par0[3]) * m_arrPointsSource[i].Y - Math.Sin(par0[3]) * Math.Sin(par0[4]) * m_arrPointsSource[i].Z);
+                double yByWZ = par0[6] * (-fA22 * m_arrPointsSource[i].X + fA21 * m_arrPointsSource[i].Y);
+                double yRotated = fA21 * m_arrPointsSource[i].X + fA22 * m_arrPointsSource[i].Y + fA23 * m_arrPointsSource[i].Z;
 
-                double exA12Arr = par0[6] * (m_fArr2ZhouY_0 * Math.Cos(par0[3]) * m_arrPointsSource[i6s].X + fDetaZ * Math.Cos(par0[3]) * m_arrPointsSource[i6s].Y - Math.Cos(par0[3]) * Math.Sin(par0[4]) * m_arrPointsSource[i6s].Z);
-                double exB12Arr = par0[6] * (-exA22 * m_arrPointsSource[i6s].X + exA21 * m_arrPointsSource[i6s].Y);
-                double exC12Arr = exA21 * m_arrPointsSource[i6s].X + exA22 * m_arrPointsSource[i6s].Y + exA23 * m_arrPointsSource[i6s].Z;
+                double zByWY = par0[6] * (fA11 * Math.Cos(par0[3]) * m_arrPointsSource[i].X + fA12 * Math.Cos(par0[3]) * m_arrPointsSource[i].Y - Math.Cos(par0[3]) * Math.Sin(par0[4]) * m_arrPointsSource[i].Z);
+                double zByWZ = par0[6] * (-fA32 * m_arrPointsSource[i].X + fA31 * m_arrPointsSource[i].Y);
+                double zRotated = fA31 * m_arrPointsSource[i].X + fA32 * m_arrPointsSource[i].Y + fA33 * m_arrPointsSource[i].Z;
 
                 // X row: the first rotation does not appear in row one of the matrix, so its
                 // derivative is 0, and the scale derivative is the unscaled rotated X.
-                matrix12mul7When4pts[3 * i6s, 0] = 1;
-                matrix12mul7When4pts[3 * i6s, 1] = 0;
-                matrix12mul7When4pts[3 * i6s, 2] = 0;
-                matrix12mul7When4pts[3 * i6s, 3] = 0;
-                matrix12mul7When4pts[3 * i6s, 4] = exA10;
-                matrix12mul7When4pts[3 * i6s, 5] = exB10;
-                matrix12mul7When4pts[3 * i6s, 6] = exC10;
+                matrix12mul7When4pts[3 * i, 0] = 1;
+                matrix12mul7When4pts[3 * i, 1] = 0;
+                matrix12mul7When4pts[3 * i, 2] = 0;
+                matrix12mul7When4pts[3 * i, 3] = 0;
+                matrix12mul7When4pts[3 * i, 4] = xByWY;
+                matrix12mul7When4pts[3 * i, 5] = xByWZ;
+                matrix12mul7When4pts[3 * i, 6] = xRotated;
 
                 // Y row: differentiating row two by the first rotation yields row three of the
                 // matrix, hence the scale factor times the unscaled rotated Z.
-                matrix12mul7When4pts[3 * i6s + 1, 0] = 0;
-                matrix12mul7When4pts[3 * i6s + 1, 1] = 1;
-                matrix12mul7When4pts[3 * i6s + 1, 2] = 0;
-                matrix12mul7When4pts[3 * i6s + 1, 3] = m_7paraInit0[6] * exC12Arr;
-                matrix12mul7When4pts[3 * i6s + 1, 4] = exA11Arr;
-                matrix12mul7When4pts[3 * i6s + 1, 5] = exB11Arr;
-                matrix12mul7When4pts[3 * i6s + 1, 6] = exC11Arr;
+                matrix12mul7When4pts[3 * i + 1, 0] = 0;
+                matrix12mul7When4pts[3 * i + 1, 1] = 1;
+                matrix12mul7When4pts[3 * i + 1, 2] = 0;
+                matrix12mul7When4pts[3 * i + 1, 3] = m_7paraInit0[6] * zRotated;
+                matrix12mul7When4pts[3 * i + 1, 4] = yByWY;
+                matrix12mul7When4pts[3 * i + 1, 5] = yByWZ;
+                matrix12mul7When4pts[3 * i + 1, 6] = yRotated;
 
                 // Z row: differentiating row three by the first rotation yields minus row two,
                 // hence minus the scale factor times the unscaled rotated Y.
-                matrix12mul7When4pts[3 * i6s + 2, 0] = 0;
-                matrix12mul7When4pts[3 * i6s + 2, 1] = 0;
-                matrix12mul7When4pts[3 * i6s + 2, 2] = 1;
-                matrix12mul7When4pts[3 * i6s + 2, 3] = -m_7paraInit0[6] * exC11Arr;
-                matrix12mul7When4pts[3 * i6s + 2, 4] = exA12Arr;
-                matrix12mul7When4pts[3 * i6s + 2, 5] = exB12Arr;
-                matrix12mul7When4pts[3 * i6s + 2, 6] = exC12Arr;
+                matrix12mul7When4pts[3 * i + 2, 0] = 0;
+                matrix12mul7When4pts[3 * i + 2, 1] = 0;
+                matrix12mul7When4pts[3 * i + 2, 2] = 1;
+                matrix12mul7When4pts[3 * i + 2, 3] = -m_7paraInit0[6] * yRotated;
+                matrix12mul7When4pts[3 * i + 2, 4] = zByWY;
+                matrix12mul7When4pts[3 * i + 2, 5] = zByWZ;
+                matrix12mul7When4pts[3 * i + 2, 6] = zRotated;
             }
         }
         //	计算一组 位置坐标系统的 目标点坐标系里的坐标
-        private double[] calTargetPointsXYZ(double[] numArray1)
+        private double[] calTargetPointsXYZ(double[] parameters)
         {
             // Maps every source point with a trial parameter vector (indices 0-6 as in
             // m_7paraInit0) and returns the results interleaved as x, y, z.
             double[] resTarPoints = new double[m_LenMul3];
 
-            NORRIMEX7Para norrimexPSub1 = new NORRIMEX7Para();
+            NORRIMEX7Para trial = new NORRIMEX7Para();
 
-            norrimexPSub1.DX = numArray1[0];
-            norrimexPSub1.DY = numArray1[1];
-            norrimexPSub1.DZ = numArray1[2];
-            norrimexPSub1.WX = numArray1[3];
-            norrimexPSub1.WY = numArray1[4];
-            norrimexPSub1.WZ = numArray1[5];
+            trial.DX = parameters[0];
+            trial.DY = parameters[1];
+            trial.DZ = parameters[2];
+            trial.WX = parameters[3];
+            trial.WY = parameters[4];
+            trial.WZ = parameters[5];
             // The factor goes to ppm here only because calcNewPointBy7BigPara converts it back
             // with K·1e-6 + 1; for example, 1.000003 becomes 3 and returns to 1.000003.
-            norrimexPSub1.K = (numArray1[6] - 1) * 1000000;
+            trial.K = (parameters[6] - 1) * 1000000;
 
-            for (int i6s = 0; i6s < m_LenMul3 / 3; i6s++)
+            for (int i = 0; i < m_LenMul3 / 3; i++)
             {
-                WLSXYZ norrimexPT0Sub1 = calcNewPointBy7BigPara(m_arrPointsSource[i6s], norrimexPSub1);
-                resTarPoints[3 * i6s + 0] = norrimexPT0Sub1.X;
-                resTarPoints[3 * i6s + 1] = norrimexPT0Sub1.Y;
-                resTarPoints[3 * i6s + 2] = norrimexPT0Sub1.Z;
+                WLSXYZ mapped = calcNewPointBy7BigPara(m_arrPointsSource[i], trial);
+                resTarPoints[3 * i + 0] = mapped.X;
+                resTarPoints[3 * i + 1] = mapped.Y;
+                resTarPoints[3 * i + 2] = mapped.Z;
             }
 
             return resTarPoints;
@@ -314,47 +306,46 @@ namespace WelroLin
         {
             // Line search along the correction: squared residual sums are taken at steps 0, 0.5
             // and 1, that is at the current parameters, halfway, and with the full correction.
-            double[] par7SubOne = new double[7];
-            double[] par7SubHalf = new double[7];
-            double[] par7SubEnd = new double[7];
+            double[] atZero = new double[7];
+            double[] atHalf = new double[7];
+            double[] atFull = new double[7];
             for (int i = 0; i < 7; ++i)
             {
-                par7SubOne[i] = m_7paraInit0[i];
-                par7SubHalf[i] = m_7paraInit0[i] + 0.5 * m_arr1mul7WuCha[i];
-                par7SubEnd[i] = m_7paraInit0[i] + m_arr1mul7WuCha[i];
+                atZero[i] = m_7paraInit0[i];
+                atHalf[i] = m_7paraInit0[i] + 0.5 * m_arr1mul7WuCha[i];
+                atFull[i] = m_7paraInit0[i] + m_arr1mul7WuCha[i];
             }
-            double result0OneOne = calcCanChaPingFangHe(par7SubOne);
-            double resultEndEnd = calcCanChaPingFangHe(par7SubEnd);
-            double resutHalfHalf = calcCanChaPingFangHe(par7SubHalf);
+            double sumAtZero = calcCanChaPingFangHe(atZero);
+            double sumAtFull = calcCanChaPingFangHe(atFull);
+            double sumAtHalf = calcCanChaPingFangHe(atHalf);
             // This is the vertex of the parabola through (0, a), (0.5, b), (1, c): 0.5 + 0.25(a −
             // c)/(a − 2b + c). With a = 100, b = 30 and c = 20 the denominator is 60 and the step
             // is 0.5 + 0.25·80/60 ≈ 0.833. A result of 1 means the full Gauss-Newton step, which
             // is also taken when the sums have no minimum to find (equal sums at convergence give a
             // zero denominator).
-            double curvature = result0OneOne - 2 * resutHalfHalf + resultEndEnd;
-            double subHalfOneAndEnd = curvature > 0 ? 0.5 + 0.25 * (result0OneOne - resultEndEnd) / curvature : 1.0;
-            return subHalfOneAndEnd;
+            double curvature = sumAtZero - 2 * sumAtHalf + sumAtFull;
+            return curvature > 0 ? 0.5 + 0.25 * (sumAtZero - sumAtFull) / curvature : 1.0;
         }
         //	残差平方和
-        private double calcCanChaPingFangHe(double[] numArray1)
+        private double calcCanChaPingFangHe(double[] parameters)
         {
             // Sum over all points and all three axes of (computed − observed)², the quantity the
             // line search minimizes.
-            double[] arryNNSRT = calTargetPointsXYZ(numArray1);
+            double[] computed = calTargetPointsXYZ(parameters);
             //	残差阵
-            double numRes = 0;
-            double[] arrResNN = new double[m_LenMul3];
+            double sum = 0;
+            double[] observed = new double[m_LenMul3];
             for (int i = 0; i < m_LenMul3 / 3; ++i)
             {
-                arrResNN[3 * i] = m_arrPointsTarget[i].X;
-                arrResNN[3 * i + 1] = m_arrPointsTarget[i].Y;
-                arrResNN[3 * i + 2] = m_arrPointsTarget[i].Z;
+                observed[3 * i] = m_arrPointsTarget[i].X;
+                observed[3 * i + 1] = m_arrPointsTarget[i].Y;
+                observed[3 * i + 2] = m_arrPointsTarget[i].Z;
             }
             for (int i = 0; i < m_LenMul3; ++i)
             {
-                numRes += (arryNNSRT[i] - arrResNN[i]) * (arryNNSRT[i] - arrResNN[i]);
+                sum += (computed[i] - observed[i]) * (computed[i] - observed[i]);
             }
-            return numRes;
+            return sum;
         }
 
         /// <summary>
@@ -424,12 +415,10 @@ namespace WelroLin
             // Formats the shifts to 4 decimals and the rotations, converted from radians to
             // degrees, to 6 decimals. The scale is printed as the factor K·1e-6 + 1 with 7
             // decimals rather than in ppm.
-            double rasionPar = sevenPar.K * 0.000001 + 1;
-            string FpartOut = "";
-            FpartOut += "DX(m)=" + sevenPar.DX.ToString("F4") + " DY=" + sevenPar.DY.ToString("F4") + " DZ=" + sevenPar.DZ.ToString("F4") +
+            double scaleFactor = sevenPar.K * 0.000001 + 1;
+            return "DX(m)=" + sevenPar.DX.ToString("F4") + " DY=" + sevenPar.DY.ToString("F4") + " DZ=" + sevenPar.DZ.ToString("F4") +
                 " WX(degree) = " + (sevenPar.WX * 180 / Math.PI).ToString("F6") + " WY = " + (sevenPar.WY * 180 / Math.PI).ToString("F6")
-                + " WZ = " + (sevenPar.WZ * 180 / Math.PI).ToString("F6") + " SC(非PPM) = " + rasionPar.ToString("F7");
-            return FpartOut;
+                + " WZ = " + (sevenPar.WZ * 180 / Math.PI).ToString("F6") + " SC(非PPM) = " + scaleFactor.ToString("F7");
         }
 
     }
@@ -448,67 +437,67 @@ namespace WelroLin
         {
             // Three points give nine equations for seven unknowns. With fewer points the method
             // returns false and leaves fPar untouched.
-            int m_lngPoints = pXYZSArray.Length;
-            if (m_lngPoints < 3)
+            int pointCount = pXYZSArray.Length;
+            if (pointCount < 3)
                 return false;
-            // lngV is the row-major design matrix, with three rows of seven per point (21 values),
-            // so a point's rows start at i6s·21. lngQ receives the m-by-m orthogonal factor.
-            double[] lngV = new double[m_lngPoints * 3 * 7];
-            double[] lngL = new double[m_lngPoints * 3];
-            double[] lngQ = new double[m_lngPoints * 3 * m_lngPoints * 3];
-            for (int i6s = 0; i6s < m_lngPoints; i6s++)
+            // design is the row-major design matrix, with three rows of seven per point (21 values),
+            // so a point's rows start at i·21. q receives the m-by-m orthogonal factor.
+            double[] design = new double[pointCount * 3 * 7];
+            double[] observations = new double[pointCount * 3];
+            double[] q = new double[pointCount * 3 * pointCount * 3];
+            for (int i = 0; i < pointCount; i++)
             {
                 // 3个误差方程列，1~3为x,y,z平移，4~6为旋转，第7列为尺度
                 // 1 平移x
-                int j6s = 0;
+                int j = 0;
                 // These rows are the first-order form of the rotation used by
                 // calcNewPointBy7BigPara (sin w ≈ w, cos w ≈ 1), with the product of scale and
                 // rotation dropped. Column 6 is the source coordinate itself because the scale
                 // term is k times it.
-                lngV[i6s * 21 + j6s * 7] = 1;
-                lngV[i6s * 21 + 1 + j6s * 7] = 0;
-                lngV[i6s * 21 + 2 + j6s * 7] = 0;
-                lngV[i6s * 21 + 3 + j6s * 7] = 0;
-                lngV[i6s * 21 + 4 + j6s * 7] = -pXYZSArray[i6s].Z;
-                lngV[i6s * 21 + 5 + j6s * 7] = pXYZSArray[i6s].Y;
-                lngV[i6s * 21 + 6 + j6s * 7] = pXYZSArray[i6s].X;
-                j6s++;
-                lngV[i6s * 21 + j6s * 7] = 0;
-                lngV[i6s * 21 + 1 + j6s * 7] = 1;
-                lngV[i6s * 21 + 2 + j6s * 7] = 0;
-                lngV[i6s * 21 + 3 + j6s * 7] = pXYZSArray[i6s].Z;
-                lngV[i6s * 21 + 4 + j6s * 7] = 0;
-                lngV[i6s * 21 + 5 + j6s * 7] = -pXYZSArray[i6s].X;
-                lngV[i6s * 21 + 6 + j6s * 7] = pXYZSArray[i6s].Y;
-                j6s++;
-                lngV[i6s * 21 + j6s * 7] = 0;
-                lngV[i6s * 21 + 1 + j6s * 7] = 0;
-                lngV[i6s * 21 + 2 + j6s * 7] = 1;
-                lngV[i6s * 21 + 3 + j6s * 7] = -pXYZSArray[i6s].Y;
-                lngV[i6s * 21 + 4 + j6s * 7] = pXYZSArray[i6s].X;
-                lngV[i6s * 21 + 5 + j6s * 7] = 0;
-                lngV[i6s * 21 + 6 + j6s * 7] = pXYZSArray[i6s].Z;
+                design[i * 21 + j * 7] = 1;
+                design[i * 21 + 1 + j * 7] = 0;
+                design[i * 21 + 2 + j * 7] = 0;
+                design[i * 21 + 3 + j * 7] = 0;
+                design[i * 21 + 4 + j * 7] = -pXYZSArray[i].Z;
+                design[i * 21 + 5 + j * 7] = pXYZSArray[i].Y;
+                design[i * 21 + 6 + j * 7] = pXYZSArray[i].X;
+                j++;
+                design[i * 21 + j * 7] = 0;
+                design[i * 21 + 1 + j * 7] = 1;
+                design[i * 21 + 2 + j * 7] = 0;
+                design[i * 21 + 3 + j * 7] = pXYZSArray[i].Z;
+                design[i * 21 + 4 + j * 7] = 0;
+                design[i * 21 + 5 + j * 7] = -pXYZSArray[i].X;
+                design[i * 21 + 6 + j * 7] = pXYZSArray[i].Y;
+                j++;
+                design[i * 21 + j * 7] = 0;
+                design[i * 21 + 1 + j * 7] = 0;
+                design[i * 21 + 2 + j * 7] = 1;
+                design[i * 21 + 3 + j * 7] = -pXYZSArray[i].Y;
+                design[i * 21 + 4 + j * 7] = pXYZSArray[i].X;
+                design[i * 21 + 5 + j * 7] = 0;
+                design[i * 21 + 6 + j * 7] = pXYZSArray[i].Z;
                 // The observations are coordinate differences, so the solved scale term is the
                 // deviation from 1 rather than the factor itself.
-                lngL[i6s * 3] = pXYZDArray[i6s].X - pXYZSArray[i6s].X;
-                lngL[i6s * 3 + 1] = pXYZDArray[i6s].Y - pXYZSArray[i6s].Y;
-                lngL[i6s * 3 + 2] = pXYZDArray[i6s].Z - pXYZSArray[i6s].Z;
+                observations[i * 3] = pXYZDArray[i].X - pXYZSArray[i].X;
+                observations[i * 3 + 1] = pXYZDArray[i].Y - pXYZSArray[i].Y;
+                observations[i * 3 + 2] = pXYZDArray[i].Z - pXYZSArray[i].Z;
             }
             // m（行数），n（列数）
-            int m = m_lngPoints * 3;
+            int m = pointCount * 3;
             int n = 7;
-            // Agmqr overwrites lngL with the solution, whose first seven entries are the
-            // parameters in column order; lngV is overwritten as well.
-            if (Agmqr(lngV, m, n, lngL, lngQ) != 0)
+            // Agmqr overwrites observations with the solution, whose first seven entries are the
+            // parameters in column order; design is overwritten as well.
+            if (Agmqr(design, m, n, observations, q) != 0)
             {
-                fPar.DX = lngL[0];
-                fPar.DY = lngL[1];
-                fPar.DZ = lngL[2];
-                fPar.WX = lngL[3];
-                fPar.WY = lngL[4];
-                fPar.WZ = lngL[5];
+                fPar.DX = observations[0];
+                fPar.DY = observations[1];
+                fPar.DZ = observations[2];
+                fPar.WX = observations[3];
+                fPar.WY = observations[4];
+                fPar.WZ = observations[5];
                 // The scale deviation is converted to ppm; for example, 2.5e-6 becomes 2.5.
-                fPar.K = lngL[6] * 1000000;
+                fPar.K = observations[6] * 1000000;
             }
             else
             {
@@ -525,35 +514,35 @@ namespace WelroLin
             // Least-squares solve of a·x ≈ b by A = QR. It computes d = Qᵀb from the first n
             // columns of q, then back-substitutes through the upper triangle of a. It returns 0
             // when the decomposition fails; otherwise the solution is in b[0..n−1].
-            int i6s, j6s;
-            double t6sU;
-            double[] tmpD = new double[n];
+            int i, j;
+            double sum;
+            double[] d = new double[n];
             if (Bmaqr(a, m, n, q) == 0)
             {
                 return (0);
             }
-            // q is stored row-major with m columns, so q[j·m + i] walks column i of Q and tmpD[i]
+            // q is stored row-major with m columns, so q[j·m + i] walks column i of Q and d[i]
             // is that column's dot product with b.
-            for (i6s = 0; i6s <= n - 1; i6s++)
+            for (i = 0; i <= n - 1; i++)
             {
-                t6sU = 0;
-                for (j6s = 0; j6s <= m - 1; j6s++)
+                sum = 0;
+                for (j = 0; j <= m - 1; j++)
                 {
-                    t6sU = t6sU + q[j6s * m + i6s] * b[j6s];
+                    sum = sum + q[j * m + i] * b[j];
                 }
-                tmpD[i6s] = t6sU;
+                d[i] = sum;
             }
             // Back substitution starts from the last unknown and works upward, dividing by the
             // diagonal entries a[i·n + i].
-            b[n - 1] = tmpD[n - 1] / a[n * n - 1];
-            for (i6s = n - 2; i6s >= 0; i6s--)
+            b[n - 1] = d[n - 1] / a[n * n - 1];
+            for (i = n - 2; i >= 0; i--)
             {
-                t6sU = 0;
-                for (j6s = i6s + 1; j6s <= n - 1; j6s++)
+                sum = 0;
+                for (j = i + 1; j <= n - 1; j++)
                 {
-                    t6sU = t6sU + a[i6s * n + j6s] * b[j6s];
+                    sum = sum + a[i * n + j] * b[j];
                 }
-                b[i6s] = (tmpD[i6s] - t6sU) / a[i6s * n + i6s];
+                b[i] = (d[i] - sum) / a[i * n + i];
             }
             return (1);
         }
@@ -569,128 +558,126 @@ namespace WelroLin
             {
                 return (0);
             }
-            int i6s, j6s, k6s;
-            double t6s, jxb;
-            int chaoSizeE = n;
+            int i, j, k;
+            double t, s;
+            int reflections = n;
             // A square matrix needs only n − 1 reflections, since its last column has nothing
             // below the diagonal to eliminate.
             if (m == n)
             {
-                chaoSizeE = m - 1;
+                reflections = m - 1;
             }
             // init Q
-            for (i6s = 0; i6s <= m - 1; i6s++)
+            for (i = 0; i <= m - 1; i++)
             {
-                for (j6s = 0; j6s <= m - 1; j6s++)
+                for (j = 0; j <= m - 1; j++)
                 {
-                    k6s = i6s * m + j6s;
-                    q[k6s] = 0;
-                    if (i6s == j6s)
+                    k = i * m + j;
+                    q[k] = 0;
+                    if (i == j)
                     {
-                        q[k6s] = 1;
+                        q[k] = 1;
                     }
                 }
             }
-            for (k6s = 0; k6s <= chaoSizeE - 1; k6s++)//中间的基准层
+            for (k = 0; k <= reflections - 1; k++)//中间的基准层
             {
                 // Each entry is divided by the column's largest magnitude from the diagonal down
                 // before squaring, which keeps the sum of squares from overflowing or
                 // underflowing.
-                t6s = 0;
-                i6s = k6s * n + k6s;
-                for (j6s = k6s; j6s <= m - 1; j6s++)
+                t = 0;
+                i = k * n + k;
+                for (j = k; j <= m - 1; j++)
                 {
-                    jxb = Math.Abs(a[j6s * n + k6s]);
-                    if (jxb > t6s)
+                    s = Math.Abs(a[j * n + k]);
+                    if (s > t)
                     {
-                        t6s = jxb;
+                        t = s;
                     }
                 }
-                jxb = 0;
-                for (j6s = k6s; j6s <= m - 1; j6s++)
+                s = 0;
+                for (j = k; j <= m - 1; j++)
                 {
-                    double ss6SDet = a[j6s * n + k6s];
-                    double cc6s0 = ss6SDet / t6s;
-                    jxb = jxb + cc6s0 * cc6s0;
+                    double scaled = a[j * n + k] / t;
+                    s = s + scaled * scaled;
                 }
                 // The reflection target takes the sign opposite to the diagonal entry, so the
                 // subtraction below adds magnitudes instead of cancelling them.
-                if (a[i6s] > 0)
+                if (a[i] > 0)
                 {
-                    t6s = -t6s;
+                    t = -t;
                 }
-                jxb = t6s * Math.Sqrt(jxb);
+                s = t * Math.Sqrt(s);
                 // A column that is negligible from the diagonal down (adding its norm to 1.0
                 // leaves 1.0) cannot be reduced, so the decomposition reports failure.
-                if ((Math.Abs(jxb) + 1.0) == 1.0)
+                if ((Math.Abs(s) + 1.0) == 1.0)
                 {
                     return (0);
                 }
                 // For v = x − alpha·e, |v|² = 2·alpha·(alpha − x_k). Dividing the column by this
                 // value therefore turns it, in place, into the unit Householder vector u.
-                t6s = Math.Sqrt(2 * jxb * (jxb - a[i6s]));
-                if ((t6s + 1.0) != 1.0)
+                t = Math.Sqrt(2 * s * (s - a[i]));
+                if ((t + 1.0) != 1.0)
                 {
-                    a[i6s] = (a[i6s] - jxb) / t6s;
-                    // alpha goes on R's diagonal; jxb is reused as the loops' accumulator.
-                    double alpha6s = jxb;
-                    for (j6s = k6s + 1; j6s <= m - 1; j6s++)
+                    a[i] = (a[i] - s) / t;
+                    // alpha goes on R's diagonal; s is reused as the loops' accumulator.
+                    double alpha = s;
+                    for (j = k + 1; j <= m - 1; j++)
                     {
-                        int f6s = j6s * n + k6s;
-                        a[f6s] /= t6s;
+                        a[j * n + k] /= t;
                     }
                     // Applies H = I − 2uuᵀ to every column of q, so q collects the product of the
                     // reflections.
-                    for (j6s = 0; j6s <= m - 1; j6s++)//每行
+                    for (j = 0; j <= m - 1; j++)//每行
                     {
-                        jxb = 0;
-                        for (int u6s = k6s; u6s <= m - 1; u6s++)//每行中每列
+                        s = 0;
+                        for (int l = k; l <= m - 1; l++)//每行中每列
                         {
-                            jxb = jxb + a[u6s * n + k6s] * q[u6s * m + j6s];
+                            s = s + a[l * n + k] * q[l * m + j];
                         }
-                        for (int u6s = k6s; u6s <= m - 1; u6s++)
+                        for (int l = k; l <= m - 1; l++)
                         {
-                            int i6s1 = u6s * m + j6s;
-                            q[i6s1] = q[i6s1] - 2 * jxb * a[u6s * n + k6s];
+                            int idx = l * m + j;
+                            q[idx] = q[idx] - 2 * s * a[l * n + k];
                         }
                     }
                     // Applies the same reflection to the columns right of k, touching only rows k
                     // and below.
-                    for (j6s = k6s + 1; j6s <= n - 1; j6s++)
+                    for (j = k + 1; j <= n - 1; j++)
                     {
-                        jxb = 0;
-                        for (int u6s = k6s; u6s <= m - 1; u6s++)
+                        s = 0;
+                        for (int l = k; l <= m - 1; l++)
                         {
-                            jxb = jxb + a[u6s * n + k6s] * a[u6s * n + j6s];
+                            s = s + a[l * n + k] * a[l * n + j];
                         }
-                        for (int u6s = k6s; u6s <= m - 1; u6s++)
+                        for (int l = k; l <= m - 1; l++)
                         {
-                            int i6s1 = u6s * n + j6s;
-                            a[i6s1] = a[i6s1] - 2 * jxb * a[u6s * n + k6s];
+                            int idx = l * n + j;
+                            a[idx] = a[idx] - 2 * s * a[l * n + k];
                         }
                     }
-                    a[i6s] = alpha6s;
-                    for (int u6s = k6s + 1; u6s <= m - 1; u6s++)
+                    a[i] = alpha;
+                    for (int l = k + 1; l <= m - 1; l++)
                     {
-                        a[u6s * n + k6s] = 0;
+                        a[l * n + k] = 0;
                     }
                 }
 
             }
             //Q*a=R 进行Q的转置
-            double ii6s2;
+            double swap;
             // The accumulated product is Qᵀ; transposing it in place makes q hold Q, which is how
             // Agmqr reads it.
-            for (i6s = 0; i6s <= m - 2; i6s++)
+            for (i = 0; i <= m - 2; i++)
             {
-                for (j6s = i6s + 1; j6s <= m - 1; j6s++)
+                for (j = i + 1; j <= m - 1; j++)
                 {
-                    k6s = i6s * m + j6s;
-                    int h6s = j6s * m + i6s;
-                    //q[h6s]替换q[k6s]
-                    ii6s2 = q[k6s];
-                    q[k6s] = q[h6s];
-                    q[h6s] = ii6s2;
+                    k = i * m + j;
+                    int ji = j * m + i;
+                    //q[ji]替换q[k]
+                    swap = q[k];
+                    q[k] = q[ji];
+                    q[ji] = swap;
                 }
             }
             return (1);
@@ -747,7 +734,6 @@ namespace WelroLin
             {
                 for (int i = 0; i < norBXsrt.Count; i++)
                 {
-                    NORRIMEXMultiNEH_BLH_XYZ.BLHtoXYZ(paraCo.ElliSrtA, paraCo.ElliSrtF, norBXsrt[i], easLYsrt[i], heiHZsrt[i], ref Xrslt, ref Yrslt, ref Zrslt);
                     xValArrSrt.Add(norBXsrt[i]);
                     yValArrSrt.Add(easLYsrt[i]);
                     zValArrSrt.Add(heiHZsrt[i]);
@@ -867,7 +853,6 @@ namespace WelroLin
             {
                 for (int i = 0; i < norBXsrt.Count; i++)
                 {
-                    NORRIMEXMultiNEH_BLH_XYZ.BLHtoXYZ(paraCo.ElliSrtA, paraCo.ElliSrtF, norBXsrt[i], easLYsrt[i], heiHZsrt[i], ref Xrslt, ref Yrslt, ref Zrslt);
                     xValArrSrt.Add(norBXsrt[i]);
                     yValArrSrt.Add(easLYsrt[i]);
                     zValArrSrt.Add(heiHZsrt[i]);
