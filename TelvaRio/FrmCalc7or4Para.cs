@@ -200,8 +200,8 @@ namespace TelvaRio
                 // unchanged.
                 if (radSrtBL.Checked)
                 {
-                    srBorX = CTools.parseDouble(dgrdCoordOfPts[1, i].Value.ToString()) * 3.141592653589793 / 180;
-                    srELoY = CTools.parseDouble(dgrdCoordOfPts[2, i].Value.ToString()) * 3.141592653589793 / 180;
+                    srBorX = CTools.parseDouble(dgrdCoordOfPts[1, i].Value.ToString()) * Math.PI / 180;
+                    srELoY = CTools.parseDouble(dgrdCoordOfPts[2, i].Value.ToString()) * Math.PI / 180;
                 }
                 else
                 {
@@ -211,8 +211,8 @@ namespace TelvaRio
 
                 if (radDesBL.Checked)
                 {
-                    desBorX = CTools.parseDouble(dgrdCoordOfPts[4, i].Value.ToString()) * 3.141592653589793 / 180;
-                    desELoY = CTools.parseDouble(dgrdCoordOfPts[5, i].Value.ToString()) * 3.141592653589793 / 180;
+                    desBorX = CTools.parseDouble(dgrdCoordOfPts[4, i].Value.ToString()) * Math.PI / 180;
+                    desELoY = CTools.parseDouble(dgrdCoordOfPts[5, i].Value.ToString()) * Math.PI / 180;
                 }
                 else
                 {
@@ -377,8 +377,8 @@ namespace TelvaRio
                 onePt = new PtsFor7para();
                 if (radSrtBL.Checked)
                 {
-                    srBorX = CTools.parseDouble(dgrdCoordOfPts[1, i].Value.ToString()) * 3.141592653589793 / 180;
-                    srELoY = CTools.parseDouble(dgrdCoordOfPts[2, i].Value.ToString()) * 3.141592653589793 / 180;
+                    srBorX = CTools.parseDouble(dgrdCoordOfPts[1, i].Value.ToString()) * Math.PI / 180;
+                    srELoY = CTools.parseDouble(dgrdCoordOfPts[2, i].Value.ToString()) * Math.PI / 180;
                 }
                 else
                 {
@@ -388,8 +388,8 @@ namespace TelvaRio
 
                 if (radDesBL.Checked)
                 {
-                    desBorX = CTools.parseDouble(dgrdCoordOfPts[4, i].Value.ToString()) * 3.141592653589793 / 180;
-                    desELoY = CTools.parseDouble(dgrdCoordOfPts[5, i].Value.ToString()) * 3.141592653589793 / 180;
+                    desBorX = CTools.parseDouble(dgrdCoordOfPts[4, i].Value.ToString()) * Math.PI / 180;
+                    desELoY = CTools.parseDouble(dgrdCoordOfPts[5, i].Value.ToString()) * Math.PI / 180;
                 }
                 else
                 {

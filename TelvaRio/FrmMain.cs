@@ -155,9 +155,9 @@ namespace TelvaRio
             List<double> listSrtnor = new List<double>();
             List<double> listSrteas = new List<double>();
             List<double> listSrthor = new List<double>();
-            List<double> listDesnor = new List<double>();
             List<double> listDeseas = new List<double>();
             List<double> listDeshor = new List<double>();
+            List<double> listDesnor = new List<double>();
             // A single Dms is reused for every value; each FromString overwrites it, so Radian has
             // to be read right after each call and before the next parse.
             Dms dmstemp = new Dms();
@@ -167,79 +167,79 @@ namespace TelvaRio
 
             for (int i = 0; i <listStrIn.Count ; i++)
             {
-                string[] str1=listStrIn[i].Split(',');
+                string[] fields=listStrIn[i].Split(',');
                 // The first field is kept as the point label before the format is chosen; the
                 // final else takes it back when no format matches.
-                listLinepointNo.Add(str1[0]);
+                listLinepointNo.Add(fields[0]);
                 // The formats are told apart in a fixed order: field count first, then the shape
                 // of fields 2, 4 and 5. With four fields, latitude comes from field 2, longitude
                 // from field 1 and height from field 3.
-                if (str1.Length == 4)  //110318两次修改后文件格式
+                if (fields.Length == 4)  //110318两次修改后文件格式
                 {
-                    dmstemp.FromString(str1[2], Dms.StringType.DMS);
+                    dmstemp.FromString(fields[2], Dms.StringType.DMS);
                     listSrtnor.Add(dmstemp.Radian);
-                    dmstemp.FromString(str1[1], Dms.StringType.DMS);
+                    dmstemp.FromString(fields[1], Dms.StringType.DMS);
                     listSrteas.Add(dmstemp.Radian);
-                    listSrthor.Add(CTools.parseDouble(str1[3]));
+                    listSrthor.Add(CTools.parseDouble(fields[3]));
                 }
-                else if (str1[2].Contains(":") && str1[2].Contains(".")) //110318一次修改后文件格式
+                else if (fields[2].Contains(":") && fields[2].Contains(".")) //110318一次修改后文件格式
                 {
-                    dmstemp.FromString(str1[2], Dms.StringType.DMS);
+                    dmstemp.FromString(fields[2], Dms.StringType.DMS);
                     listSrtnor.Add(dmstemp.Radian);
-                    dmstemp.FromString(str1[3], Dms.StringType.DMS);
+                    dmstemp.FromString(fields[3], Dms.StringType.DMS);
                     listSrteas.Add(dmstemp.Radian);
-                    listSrthor.Add(CTools.parseDouble(str1[4]));
+                    listSrthor.Add(CTools.parseDouble(fields[4]));
                 }
-                else if (str1[4].Contains("."))   //DMS_单点文件格式
+                else if (fields[4].Contains("."))   //DMS_单点文件格式
                 {
-                    if (str1[4].IndexOf('.') > 3)//度(>3位),小数
+                    if (fields[4].IndexOf('.') > 3)//度(>3位),小数
                     {
-                        dmstemp.FromString(str1[4], Dms.StringType.DD); //字符型B转成Radian
+                        dmstemp.FromString(fields[4], Dms.StringType.DD); //字符型B转成Radian
                         listSrtnor.Add(dmstemp.Radian);
-                        dmstemp.FromString(str1[5], Dms.StringType.DD); //字符型L转成Radian
+                        dmstemp.FromString(fields[5], Dms.StringType.DD); //字符型L转成Radian
                         listSrteas.Add(dmstemp.Radian);
-                        listSrthor.Add(CTools.parseDouble(str1[str1.Length - 2]));
+                        listSrthor.Add(CTools.parseDouble(fields[fields.Length - 2]));
                     }
                     else//度(<=3位),小数
                     {
-                        dmstemp.FromString(str1[4], Dms.StringType.NoSection);//字符型B转成Radian,无分隔
+                        dmstemp.FromString(fields[4], Dms.StringType.NoSection);//字符型B转成Radian,无分隔
                         listSrtnor.Add(dmstemp.Radian);
-                        dmstemp.FromString(str1[5], Dms.StringType.NoSection); //字符型L转成Radian，无分隔
+                        dmstemp.FromString(fields[5], Dms.StringType.NoSection); //字符型L转成Radian，无分隔
                         listSrteas.Add(dmstemp.Radian);
-                        listSrthor.Add(CTools.parseDouble(str1[str1.Length - 2]));
+                        listSrthor.Add(CTools.parseDouble(fields[fields.Length - 2]));
                     }
                 }
-                else if (str1[5].Contains(":"))  //Readon_xtf文件格式
+                else if (fields[5].Contains(":"))  //Readon_xtf文件格式
                 {
-                    dmstemp.FromString(str1[5], Dms.StringType.DMS); //字符型B转成Radian
+                    dmstemp.FromString(fields[5], Dms.StringType.DMS); //字符型B转成Radian
                     listSrtnor.Add(dmstemp.Radian);
-                    dmstemp.FromString(str1[7], Dms.StringType.DMS); //字符型L转成Radian
+                    dmstemp.FromString(fields[7], Dms.StringType.DMS); //字符型L转成Radian
                     listSrteas.Add(dmstemp.Radian);
-                    listSrthor.Add(CTools.parseDouble(str1[str1.Length - 2]));
+                    listSrthor.Add(CTools.parseDouble(fields[fields.Length - 2]));
                 }
-                else if (str1[5].Contains(".")) //NPD文件格式
+                else if (fields[5].Contains(".")) //NPD文件格式
                 {
                     // Rewrites a packed degrees.mmssfff value into d:m:s form before parsing. For
                     // example "22.3030123" becomes "22:3030123", then a colon is inserted three
                     // places after the first colon to give "22:30:30123", then a point six places
                     // after it to give "22:30:30.123". Three-digit degrees work the same way
                     // because the offsets count from the first colon.
-                    string str2 = str1[5].Replace('.', ':');
-                    string str3 =str2.Insert(str2.IndexOf(':')+3, ":");
-                    string str4 = str3.Insert(str3.IndexOf(':') + 6, ".");
+                    string latText = fields[5].Replace('.', ':');
+                    latText = latText.Insert(latText.IndexOf(':') + 3, ":");
+                    latText = latText.Insert(latText.IndexOf(':') + 6, ".");
 
-                    dmstemp.FromString(str4, Dms.StringType.DMS); //字符型B转成Radian
+                    dmstemp.FromString(latText, Dms.StringType.DMS); //字符型B转成Radian
                     listSrtnor.Add(dmstemp.Radian);
 
                     // Longitude from field 7 goes through the same three rewriting steps as
                     // latitude.
-                    string str5 = str1[7].Replace('.', ':');
-                    string str6 = str5.Insert(str5.IndexOf(':') + 3, ":");
-                    string str7 = str6.Insert(str6.IndexOf(':') + 6, ".");
+                    string lonText = fields[7].Replace('.', ':');
+                    lonText = lonText.Insert(lonText.IndexOf(':') + 3, ":");
+                    lonText = lonText.Insert(lonText.IndexOf(':') + 6, ".");
 
-                    dmstemp.FromString(str7, Dms.StringType.DMS); //字符型L转成Radian
+                    dmstemp.FromString(lonText, Dms.StringType.DMS); //字符型L转成Radian
                     listSrteas.Add(dmstemp.Radian);
-                    listSrthor.Add(CTools.parseDouble(str1[str1.Length - 2]));
+                    listSrthor.Add(CTools.parseDouble(fields[fields.Length - 2]));
                 }
                 else
                 {
@@ -314,9 +314,9 @@ namespace TelvaRio
                     NORRIMEXMainConvert.BLtoNE_desEllip(pcIn, desNor * Math.PI / 180, desEas * Math.PI / 180, ref desX, ref desY);
 
                     //组织数据
-                    listDeshor.Add(desX);
-                    listDesnor.Add(desY);
-                    listDeseas.Add(desHorMdPerfect);
+                    listDesnor.Add(desX);
+                    listDeseas.Add(desY);
+                    listDeshor.Add(desHorMdPerfect);
 
                     #endregion
                 }
@@ -333,9 +333,9 @@ namespace TelvaRio
                     desHorMdPerfect = NORRIMEXMainConvert.getLocalHcorrectionByWgs84H_final(pcIn, srtNor, srtEas, listSrthor[i]);
 
                     //组织数据
-                    listDeshor.Add(desX);
-                    listDesnor.Add(desY);
-                    listDeseas.Add(desHorMdPerfect);
+                    listDesnor.Add(desX);
+                    listDeseas.Add(desY);
+                    listDeshor.Add(desHorMdPerfect);
 
                     #endregion
                 }
@@ -349,9 +349,9 @@ namespace TelvaRio
                     NORRIMEXMainConvert.BLtoNE_srtEllip(pcIn, listSrteas[i], listSrtnor[i], ref srtNor, ref srtEas);
                     
                     //组织数据
-                    listDeshor.Add(srtNor);
-                    listDesnor.Add(srtEas);
-                    listDeseas.Add(listSrthor[i]);
+                    listDesnor.Add(srtNor);
+                    listDeseas.Add(srtEas);
+                    listDeshor.Add(listSrthor[i]);
 
                     #endregion
                 }
@@ -375,12 +375,12 @@ namespace TelvaRio
             // "12,,2559557.8600,479733.9461,8.1000". ToString uses the current culture, so the
             // decimal mark follows system settings.
             List<string> listDataOut = new List<string>();
-            for (int i = 0; i < listDeshor.Count; i++)
+            for (int i = 0; i < listDesnor.Count; i++)
             {
                 string strOut = listLinepointNo[i] + ",,"
+                    + listDeseas[i].ToString("F4") + ","
                     + listDesnor[i].ToString("F4") + ","
-                    + listDeshor[i].ToString("F4") + ","
-                    + listDeseas[i].ToString("F4");
+                    + listDeshor[i].ToString("F4");
 
                 listDataOut.Add(strOut);
                 if (i % 1000 == 0)
