@@ -24,15 +24,15 @@ namespace WelroLin
             List<double> north, List<double> east, List<double> height,
             List<double> abcdefOut, ref double falseNorth, ref double falseEast)
         {
-            int i = north.Count;
+            int count = north.Count;
 
-            if (i <= 5)
+            if (count <= 5)
             {
                 return;
             }
 
-            double[,] arrA = new double[i, 6];
-            double[,] arrB = new double[i, 1];
+            double[,] arrA = new double[count, 6];
+            double[,] arrB = new double[count, 1];
             double falseN = 0, falseE = 0;
             // Shifting by the false origin keeps the squared terms small: a raw north of 3,000,000
             // would square to 9×10¹², swamping the constant column in AᵀA.
@@ -96,10 +96,10 @@ namespace WelroLin
             List<double> eSrt = new List<double>();
             for (int i = 0; i < northSrt.Count; i++)
             {
-                double nEasut = 0, eEasus = 0;
-                NORRIMEXMainConvert.BLtoNE_srtEllip(pcIn, northSrt[i], eastSrt[i], ref nEasut, ref eEasus);
-                nSrt.Add(nEasut);
-                eSrt.Add(eEasus);
+                double north = 0, east = 0;
+                NORRIMEXMainConvert.BLtoNE_srtEllip(pcIn, northSrt[i], eastSrt[i], ref north, ref east);
+                nSrt.Add(north);
+                eSrt.Add(east);
             }
 
 
@@ -114,7 +114,7 @@ namespace WelroLin
         private static void SetKnownValue(List<double> north, List<double> east, List<double> height,
             double[,] arrA, double[,] arrB, ref double falseNorth, ref double falseEast)
         {
-            int i = north.Count;
+            int count = north.Count;
 
             falseNorth = 0;
             falseEast = 0;
@@ -122,7 +122,7 @@ namespace WelroLin
             double xKnow, yknow;
             xKnow = 0;
             yknow = 0;
-            for (int j = 0; j < i; j++)
+            for (int j = 0; j < count; j++)
             {
                 xKnow = north[j] - falseNorth;
                 yknow = east[j] - falseEast;
@@ -218,10 +218,10 @@ namespace WelroLin
             }
             else
             {
-                double nEasut = 0, eEasus = 0;
-                NORRIMEXMainConvert.BLtoNE_srtEllip(pcIn, northIn, easIn, ref nEasut, ref eEasus);
+                double north = 0, east = 0;
+                NORRIMEXMainConvert.BLtoNE_srtEllip(pcIn, northIn, easIn, ref north, ref east);
 
-                return heiSrt - GetOnePtsHeiWhenOnCurvedSurface(nEasut, eEasus, fNorth, fEast, abcdefIn);
+                return heiSrt - GetOnePtsHeiWhenOnCurvedSurface(north, east, fNorth, fEast, abcdefIn);
             }
         }
 
@@ -258,12 +258,12 @@ namespace WelroLin
                 heiUsed.Add(diff);
             }
 
-            int scale = northSrt.Count;
-            double[,] arrA = new double[scale, 3];
-            double[,] arrB = new double[scale, 1];
+            int count = northSrt.Count;
+            double[,] arrA = new double[count, 3];
+            double[,] arrB = new double[count, 1];
             double[,] arrX = new double[3, 1];
 
-            for (int i = 0; i < scale; i++)
+            for (int i = 0; i < count; i++)
             {
                 arrA[i, 0] = northSrt[i];
                 arrA[i, 1] = eastSrt[i];
@@ -272,9 +272,9 @@ namespace WelroLin
                 arrB[i, 0] = heiUsed[i];
             }
 
-            double[,] ATA = new double[3, scale];
+            double[,] ATA = new double[3, count];
             double[,] AMulti = new double[3, 3];
-            double[,] ATM = new double[3, scale];
+            double[,] ATM = new double[3, count];
 
             CMatrix.AT(arrA, ref ATA);
             CMatrix.Multi(ATA, arrA, ref AMulti);
@@ -310,10 +310,10 @@ namespace WelroLin
             List<double> eSrt = new List<double>();
             for (int i = 0; i < northSrt.Count; i++)
             {
-                double nEasut = 0, eEasus = 0;
-                NORRIMEXMainConvert.BLtoNE_srtEllip(pcIn, northSrt[i], eastSrt[i], ref nEasut, ref eEasus);
-                nSrt.Add(nEasut);
-                eSrt.Add(eEasus);
+                double north = 0, east = 0;
+                NORRIMEXMainConvert.BLtoNE_srtEllip(pcIn, northSrt[i], eastSrt[i], ref north, ref east);
+                nSrt.Add(north);
+                eSrt.Add(east);
             }
 
             PlaneHeightFitSrtNorEasAndSubH(nSrt, eSrt, heiSrt, heiDes, abcOut);
@@ -327,23 +327,22 @@ namespace WelroLin
         /// </summary>
         public static double GetHeightCorrectionByPlaneABC(List<double> abcIn, double north, double east)
         {
-            double he = 0;
-            he = abcIn[0] + abcIn[1] * north + abcIn[2] * east;
+            double he = abcIn[0] + abcIn[1] * north + abcIn[2] * east;
 
             if (Math.Abs(he) >=500 && abcIn.Count >= 5 && abcIn[3]!=0 )
             {    
                 double nTranslate = north - abcIn[3];
                 double eTranslate = east - abcIn[4];
                 he = abcIn[0] + abcIn[1] * nTranslate + abcIn[2] * eTranslate;
-            }            return he;
+            }
+            return he;
         }
 
         public static double GetHeightCorrectionByPlaneABC_diffWithHGOs012(List<double> abcIn, double north, double east)
         {
-            double he = 0;
             // Reads the list in the order the plane fit writes it: abcIn[2] is the constant, and
             // abcIn[0] and abcIn[1] are the north and east slopes.
-            he = abcIn[2] + abcIn[0] * north + abcIn[1] * east;
+            double he = abcIn[2] + abcIn[0] * north + abcIn[1] * east;
 
             if (Math.Abs(he) >= 500 && abcIn.Count >= 5 && abcIn[3] != 0)
             {
@@ -422,10 +421,10 @@ namespace WelroLin
             List<double> eSrt = new List<double>();
             for (int i = 0; i < northSrt.Count; i++)
             {
-                double nEasut = 0, eEasus = 0;
-                NORRIMEXMainConvert.BLtoNE_srtEllip(pcIn, northSrt[i], eastSrt[i], ref nEasut, ref eEasus);
-                nSrt.Add(nEasut);
-                eSrt.Add(eEasus);
+                double north = 0, east = 0;
+                NORRIMEXMainConvert.BLtoNE_srtEllip(pcIn, northSrt[i], eastSrt[i], ref north, ref east);
+                nSrt.Add(north);
+                eSrt.Add(east);
             }
 
             GetLocalHeightBySrtAndSubHeiPlaneAbc(abcIn, nSrt, eSrt, heiSrt, heiLocalOut);
