@@ -803,7 +803,7 @@ namespace TelvaRio
             // seconds.
             Dms aDms = new Dms();
             aDms.Radian = paraCoord.L0;
-            txtLonCenter.Text = aDms.ToString(Dms.StringType.Degree_MinuteSecond);
+            txtLonCenter.Text = aDms.ToString(Dms.StringType.DD_MM_SS);
             txtEastFalse.Text = paraCoord.EConst.ToString("F4");
 
         }

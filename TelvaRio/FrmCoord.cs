@@ -64,17 +64,17 @@ namespace TelvaRio
             // ToString call that reads it.
             Dms dms = new Dms();
             dms.Radian = parainfo.L0;
-            this.txtLonCenter.Text = (dms.ToString(Dms.StringType.E_Dms));
+            this.txtLonCenter.Text = (dms.ToString(Dms.StringType.DD_MM_SS));
             this.txtScaleProjection.Text=parainfo.Kprojection.ToString("F14");
             this.txtNorthFalse.Text=parainfo.NConst.ToString("F4");
             this.txtEastFalse.Text=parainfo.EConst.ToString("F4");
             dms.Radian = parainfo.B0;
-            this.txtBaseLat.Text=(dms.ToString(Dms.StringType.E_Dms));
+            this.txtBaseLat.Text=(dms.ToString(Dms.StringType.DD_MM_SS));
             this.txtHprojection.Text=parainfo.H0.ToString("F4");
             dms.Radian=parainfo.B1;
-            this.txtLatAvg.Text=(dms.ToString(Dms.StringType.E_Dms));
+            this.txtLatAvg.Text=(dms.ToString(Dms.StringType.DD_MM_SS));
             dms.Radian=parainfo.B2;
-            this.txtLat2Lambert.Text=(dms.ToString(Dms.StringType.E_Dms));
+            this.txtLat2Lambert.Text=(dms.ToString(Dms.StringType.DD_MM_SS));
             this.chk7para.Checked=parainfo.IsUsing7para;
             this.txtXpan7para.Text=parainfo.dx7.ToString("F12");
             this.txtYpan7para.Text=parainfo.dy7.ToString("F12");
@@ -89,7 +89,7 @@ namespace TelvaRio
             this.txtXpan4para.Text=parainfo.dx4.ToString("F14");
             this.txtYpan4para.Text=parainfo.dy4.ToString("F14");
             dms.Radian=parainfo.r4;
-            this.txtRotate4para.Text=(dms.ToString(Dms.StringType.E_Dms));
+            this.txtRotate4para.Text=(dms.ToString(Dms.StringType.DD_MM_SS));
             this.txtScale4para.Text=parainfo.sc4.ToString("F14");
             // The height model is stored as a flag but shown as combo index 0 (none) or 1
             // (parameter fitting).
@@ -173,17 +173,17 @@ namespace TelvaRio
             Dms dms = new Dms();
             // FromString parses degree-minute-second text, and Radian is read right after it,
             // before the next parse overwrites the shared instance.
-            dms.FromString(this.txtLonCenter.Text,Dms.StringType.E_Dms);
+            dms.FromString(this.txtLonCenter.Text,Dms.StringType.DD_MM_SS);
             paraFile.L0 = dms.Radian;
             paraFile.Kprojection = CTools.parseDouble(this.txtScaleProjection.Text);
             paraFile.NConst = CTools.parseDouble(this.txtNorthFalse.Text);
             paraFile.EConst = CTools.parseDouble(this.txtEastFalse.Text);
-            dms.FromString(this.txtBaseLat.Text, Dms.StringType.E_Dms);
+            dms.FromString(this.txtBaseLat.Text, Dms.StringType.DD_MM_SS);
             paraFile.B0 = dms.Radian;
             paraFile.H0 = CTools.parseDouble(this.txtHprojection.Text);
-            dms.FromString(this.txtLatAvg.Text, Dms.StringType.E_Dms);
+            dms.FromString(this.txtLatAvg.Text, Dms.StringType.DD_MM_SS);
             paraFile.B1 = dms.Radian;
-            dms.FromString(this.txtLat2Lambert.Text, Dms.StringType.E_Dms);
+            dms.FromString(this.txtLat2Lambert.Text, Dms.StringType.DD_MM_SS);
             paraFile.B2 = dms.Radian;
             paraFile.IsUsing7para=(this.chk7para.Checked);
             paraFile.dx7 = CTools.parseDouble(this.txtXpan7para.Text);
@@ -198,7 +198,7 @@ namespace TelvaRio
             paraFile.IsUsing4para=(this.chk4para.Checked);
             paraFile.dx4 = CTools.parseDouble(this.txtXpan4para.Text);
             paraFile.dy4 = CTools.parseDouble(this.txtYpan4para.Text);
-            dms.FromString(this.txtRotate4para.Text, Dms.StringType.E_Dms);
+            dms.FromString(this.txtRotate4para.Text, Dms.StringType.DD_MM_SS);
             paraFile.r4 = dms.Radian;
             paraFile.sc4 = CTools.parseDouble(this.txtScale4para.Text);
             // Only index 0 turns height fitting off; any other index, including no selection,

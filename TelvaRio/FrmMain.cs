@@ -176,17 +176,17 @@ namespace TelvaRio
                 // from field 1 and height from field 3.
                 if (fields.Length == 4)  //110318两次修改后文件格式
                 {
-                    dmstemp.FromString(fields[2], Dms.StringType.DMS);
+                    dmstemp.FromString(fields[2], Dms.StringType.DD_MM_SS);
                     listSrtnor.Add(dmstemp.Radian);
-                    dmstemp.FromString(fields[1], Dms.StringType.DMS);
+                    dmstemp.FromString(fields[1], Dms.StringType.DD_MM_SS);
                     listSrteas.Add(dmstemp.Radian);
                     listSrthor.Add(CTools.parseDouble(fields[3]));
                 }
                 else if (fields[2].Contains(":") && fields[2].Contains(".")) //110318一次修改后文件格式
                 {
-                    dmstemp.FromString(fields[2], Dms.StringType.DMS);
+                    dmstemp.FromString(fields[2], Dms.StringType.DD_MM_SS);
                     listSrtnor.Add(dmstemp.Radian);
-                    dmstemp.FromString(fields[3], Dms.StringType.DMS);
+                    dmstemp.FromString(fields[3], Dms.StringType.DD_MM_SS);
                     listSrteas.Add(dmstemp.Radian);
                     listSrthor.Add(CTools.parseDouble(fields[4]));
                 }
@@ -194,9 +194,9 @@ namespace TelvaRio
                 {
                     if (fields[4].IndexOf('.') > 3)//度(>3位),小数
                     {
-                        dmstemp.FromString(fields[4], Dms.StringType.DD); //字符型B转成Radian
+                        dmstemp.FromString(fields[4], Dms.StringType.DD_DDDDD); //字符型B转成Radian
                         listSrtnor.Add(dmstemp.Radian);
-                        dmstemp.FromString(fields[5], Dms.StringType.DD); //字符型L转成Radian
+                        dmstemp.FromString(fields[5], Dms.StringType.DD_DDDDD); //字符型L转成Radian
                         listSrteas.Add(dmstemp.Radian);
                         listSrthor.Add(CTools.parseDouble(fields[fields.Length - 2]));
                     }
@@ -211,9 +211,9 @@ namespace TelvaRio
                 }
                 else if (fields[5].Contains(":"))  //Readon_xtf文件格式
                 {
-                    dmstemp.FromString(fields[5], Dms.StringType.DMS); //字符型B转成Radian
+                    dmstemp.FromString(fields[5], Dms.StringType.DD_MM_SS); //字符型B转成Radian
                     listSrtnor.Add(dmstemp.Radian);
-                    dmstemp.FromString(fields[7], Dms.StringType.DMS); //字符型L转成Radian
+                    dmstemp.FromString(fields[7], Dms.StringType.DD_MM_SS); //字符型L转成Radian
                     listSrteas.Add(dmstemp.Radian);
                     listSrthor.Add(CTools.parseDouble(fields[fields.Length - 2]));
                 }
@@ -228,7 +228,7 @@ namespace TelvaRio
                     latText = latText.Insert(latText.IndexOf(':') + 3, ":");
                     latText = latText.Insert(latText.IndexOf(':') + 6, ".");
 
-                    dmstemp.FromString(latText, Dms.StringType.DMS); //字符型B转成Radian
+                    dmstemp.FromString(latText, Dms.StringType.DD_MM_SS); //字符型B转成Radian
                     listSrtnor.Add(dmstemp.Radian);
 
                     // Longitude from field 7 goes through the same three rewriting steps as
@@ -237,7 +237,7 @@ namespace TelvaRio
                     lonText = lonText.Insert(lonText.IndexOf(':') + 3, ":");
                     lonText = lonText.Insert(lonText.IndexOf(':') + 6, ".");
 
-                    dmstemp.FromString(lonText, Dms.StringType.DMS); //字符型L转成Radian
+                    dmstemp.FromString(lonText, Dms.StringType.DD_MM_SS); //字符型L转成Radian
                     listSrteas.Add(dmstemp.Radian);
                     listSrthor.Add(CTools.parseDouble(fields[fields.Length - 2]));
                 }

@@ -50,8 +50,7 @@ namespace WelroLin
                 BLtoNE_srtEllip(para, B, L, ref North1, ref East1);
 
                 NORRIMEXMultiNEH_BLH_XYZ.ConvertXyToXyByFourPara(North1, East1, para.dx4, para.dy4, para.r4, para.sc4, ref norOut, ref easOut);
-                double getHpart = 0;
-                getHpart = getLocalHcorrectionByWgs84H(para, norOut, easOut);
+                double getHpart = getLocalHcorrectionByWgs84H(para, norOut, easOut);
 
                 hOut = hOut - getHpart;
                 return true;

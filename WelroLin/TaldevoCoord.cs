@@ -74,26 +74,26 @@ namespace WelroLin
             getAllLineFromTxt(pathTxt, Allline);
             // Cleared before parsing, so the result holds only this file's points.
             teOut.ManyPts.Clear();
-            PtsFor7para onePAir = new PtsFor7para();
+            PtsFor7para onePair = new PtsFor7para();
             for (int i = 0; i < Allline.Count; i++)
             {
-                onePAir = new PtsFor7para();
-                string[] tmpclol = Allline[i].Split(',');
+                onePair = new PtsFor7para();
+                string[] fields = Allline[i].Split(',');
                 // A line needs at least seven comma fields; fields past the seventh are ignored.
                 // On a short line the method returns false, but pairs from earlier lines remain in
                 // ManyPts.
-                if (tmpclol.Length <= 6)
+                if (fields.Length <= 6)
                 {
                     return false;
                 }
-                onePAir.Name = tmpclol[0];
-                onePAir.srtNorBorX = parseDouble(tmpclol[1]);
-                onePAir.srtEorLorY = parseDouble(tmpclol[2]);
-                onePAir.srthOrHorZ = parseDouble(tmpclol[3]);
-                onePAir.desNorBorX = parseDouble(tmpclol[4]);
-                onePAir.desEorLorY = parseDouble(tmpclol[5]);
-                onePAir.deshOrHorZ = parseDouble(tmpclol[6]);
-                teOut.ManyPts.Add(onePAir);
+                onePair.Name = fields[0];
+                onePair.srtNorBorX = parseDouble(fields[1]);
+                onePair.srtEorLorY = parseDouble(fields[2]);
+                onePair.srthOrHorZ = parseDouble(fields[3]);
+                onePair.desNorBorX = parseDouble(fields[4]);
+                onePair.desEorLorY = parseDouble(fields[5]);
+                onePair.deshOrHorZ = parseDouble(fields[6]);
+                teOut.ManyPts.Add(onePair);
             }
             return true;
         }
@@ -407,15 +407,15 @@ namespace WelroLin
             EllipAandF oneEllip = new EllipAandF();
             for (int i = 0; i < Allline.Count; i++)
             {
-                string[] tmpclol = Allline[i].Split(',');
+                string[] fields = Allline[i].Split(',');
                 // Lines with any other number of comma fields are skipped silently instead of
                 // ending the read.
-                if (tmpclol.Length == 3)
+                if (fields.Length == 3)
                 {
                     oneEllip = new EllipAandF();
-                    oneEllip.NameEllip = tmpclol[0];
-                    oneEllip.A = parseDouble(tmpclol[1]);
-                    oneEllip.F = parseDouble(tmpclol[2]);
+                    oneEllip.NameEllip = fields[0];
+                    oneEllip.A = parseDouble(fields[1]);
+                    oneEllip.F = parseDouble(fields[2]);
                     ellipsOut.Add(oneEllip);
                 }
             }
@@ -480,10 +480,10 @@ namespace WelroLin
         /// </summary>
         private static string getRightStringWhenColon(string oneLine)
         {
-            int indexTMp = oneLine.IndexOf(':');
-            if (indexTMp >= 0)
+            int colon = oneLine.IndexOf(':');
+            if (colon >= 0)
             {
-                return oneLine.Substring(indexTMp + 1);
+                return oneLine.Substring(colon + 1);
             }
             else
             {
@@ -499,8 +499,7 @@ namespace WelroLin
     /// </summary>
     public class Dms
     {
-        public enum StringType { DDMM_MM, DD_MM_SS, Radian, DD_DDDDD, NoSection,
-            DMS = DD_MM_SS, E_Dms = DD_MM_SS, Degree_MinuteSecond = DD_MM_SS, DD = DD_DDDDD }; // 度分秒字符串类型：DDDMM.mmmm; DDD:MM:SS.SSSS;弧度;度;DDD.MMSSsss(无分隔)
+        public enum StringType { DDMM_MM, DD_MM_SS, Radian, DD_DDDDD, NoSection }; // 度分秒字符串类型：DDDMM.mmmm; DDD:MM:SS.SSSS;弧度;度;DDD.MMSSsss(无分隔)
         public double d; // 度
         public double m; // 分
         public double s; // 秒
@@ -519,8 +518,7 @@ namespace WelroLin
             set
             {
                 rad = value;
-                double dd = 0.0;
-                dd = rad * 180.0 / System.Math.PI;
+                double dd = rad * 180.0 / System.Math.PI;
                 d = (int)dd;
                 // Keeps a value just below a whole degree from showing as 59′59.9999″: for dd =
                 // 29.99999999, d is 29, d + 1 − dd ≈ 1e-8 ≤ 1e-7, so d and dd become 30 and m and

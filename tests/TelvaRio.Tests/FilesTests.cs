@@ -100,10 +100,7 @@ namespace TelvaRio.Tests
         public void EveryLayoutTheProgramUsesIsParsed()
         {
             Assert.Equal(120.5, Deg("120:30:00.0000", Dms.StringType.DD_MM_SS), 10);
-            Assert.Equal(22.5 + 7.25 / 3600, Deg("22:30:07.25", Dms.StringType.DMS), 10);
-            Assert.Equal(Dms.StringType.DD_MM_SS, Dms.StringType.E_Dms);
-            Assert.Equal(Dms.StringType.DD_MM_SS, Dms.StringType.Degree_MinuteSecond);
-            Assert.Equal(23.135505323, Deg("23.135505323", Dms.StringType.DD), 10);
+            Assert.Equal(23.135505323, Deg("23.135505323", Dms.StringType.DD_DDDDD), 10);
             Assert.Equal(22 + 30 / 60.0 + 30.123 / 3600, Deg("22.3030123", Dms.StringType.NoSection), 10);
             Assert.Equal(113 + 5 / 60.0 + 9 / 3600.0, Deg("113.0509", Dms.StringType.NoSection), 10);
             Assert.Equal(22, Deg("22", Dms.StringType.NoSection), 10);
@@ -117,7 +114,7 @@ namespace TelvaRio.Tests
         public void AnglesAreFormattedBackInEachLayout()
         {
             var d = new Dms { Radian = Geo.Rad(113) };
-            Assert.Equal("113:00:00.0000", d.ToString(Dms.StringType.E_Dms));
+            Assert.Equal("113:00:00.0000", d.ToString(Dms.StringType.DD_MM_SS));
             d.Radian = Geo.Rad(5 + 3 / 60.0 + 7.25 / 3600);
             Assert.Equal("05:03:07.2500", d.ToString(Dms.StringType.DD_MM_SS));
             d.Radian = Geo.Rad(30.25 + 0.25 / 60);
