@@ -255,7 +255,7 @@ namespace TelvaRio
             // reading them, so nothing leaks from one point to the next.
             double srtNor=0,srtEas=0,desNor=0,desEas=0;
             double srtX = 0, srtY = 0, srtZ = 0, desX=0,desY=0,desZ=0;
-            double desHorMdPerfect = 0;
+            double desHor = 0;
             
 
             // The progress window is shown modeless while this loop runs on the UI thread. The
@@ -310,13 +310,13 @@ namespace TelvaRio
                     // XYZtoBLH works on the target ellipsoid. Its latitude and longitude are
                     // multiplied by π/180 on the next line, so they are passed on to the
                     // projection in radians.
-                    NORRIMEXMultiNEH_BLH_XYZ.XYZtoBLH(pcIn.ElliDesA, pcIn.ElliDesF, srtX, srtY, srtZ, ref desNor, ref desEas, ref desHorMdPerfect);
+                    NORRIMEXMultiNEH_BLH_XYZ.XYZtoBLH(pcIn.ElliDesA, pcIn.ElliDesF, srtX, srtY, srtZ, ref desNor, ref desEas, ref desHor);
                     NORRIMEXMainConvert.BLtoNE_desEllip(pcIn, desNor * Math.PI / 180, desEas * Math.PI / 180, ref desX, ref desY);
 
                     //组织数据
                     listDesnor.Add(desX);
                     listDeseas.Add(desY);
-                    listDeshor.Add(desHorMdPerfect);
+                    listDeshor.Add(desHor);
 
                     #endregion
                 }
@@ -330,12 +330,12 @@ namespace TelvaRio
                     // the source height.
                     NORRIMEXMainConvert.BLtoNE_srtEllip(pcIn, listSrteas[i], listSrtnor[i], ref srtNor, ref srtEas);
                     NORRIMEXMultiNEH_BLH_XYZ.ConvertXyToXyByFourPara(srtNor, srtEas, pcIn.dx4, pcIn.dy4, pcIn.r4, pcIn.sc4, ref desX, ref desY);
-                    desHorMdPerfect = NORRIMEXMainConvert.getLocalHcorrectionByWgs84H_final(pcIn, srtNor, srtEas, listSrthor[i]);
+                    desHor = NORRIMEXMainConvert.getLocalHcorrectionByWgs84H_final(pcIn, srtNor, srtEas, listSrthor[i]);
 
                     //组织数据
                     listDesnor.Add(desX);
                     listDeseas.Add(desY);
-                    listDeshor.Add(desHorMdPerfect);
+                    listDeshor.Add(desHor);
 
                     #endregion
                 }
@@ -898,9 +898,9 @@ namespace TelvaRio
             List<EllipAandF> listEllips = new List<EllipAandF>();
             CTools.ReadEllips("Ellipse.txt", listEllips);
 
-            int seleted = cboSrtEllips.SelectedIndex;
-            txtSrtA.Text = listEllips[seleted].A.ToString();
-            txtSrt1f.Text = listEllips[seleted].F.ToString();
+            int selected = cboSrtEllips.SelectedIndex;
+            txtSrtA.Text = listEllips[selected].A.ToString();
+            txtSrt1f.Text = listEllips[selected].F.ToString();
 
                 
         }
@@ -910,9 +910,9 @@ namespace TelvaRio
             List<EllipAandF> listEllips = new List<EllipAandF>();
             CTools.ReadEllips("Ellipse.txt", listEllips);
 
-            int seleted = cboDesEllips.SelectedIndex;
-            txtDesA.Text = listEllips[seleted].A.ToString();
-            txtDes1f.Text = listEllips[seleted].F.ToString();
+            int selected = cboDesEllips.SelectedIndex;
+            txtDesA.Text = listEllips[selected].A.ToString();
+            txtDes1f.Text = listEllips[selected].F.ToString();
         }
 
         /// <summary>
