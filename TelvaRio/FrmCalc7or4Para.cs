@@ -141,7 +141,6 @@ namespace TelvaRio
                 {
                     break;
                 }
-                oneLine = "";
                 oneLine = dgrdCoordOfPts[0, i].Value.ToString();
                 // Writes only columns 1 to 6, so residuals are not exported. A line looks like
                 // "P1,30.5,114.2,50.1,3380000.0,500000.0,45.2", which is the same layout the

@@ -29,8 +29,7 @@ namespace WelroLin
             dEl2 = Math.Sqrt(Math.Pow(a, 2) - Math.Pow(b, 2)) / b;
 
             dEPl2 = dEl2 * dEl2;
-            double R;
-            R = Math.Sqrt(Math.Pow(dW, 2) + Math.Pow(Zin, 2));
+            double R = Math.Sqrt(Math.Pow(dW, 2) + Math.Pow(Zin, 2));
             // Atan2 covers all four quadrants, giving longitudes in (-180°, 180°].
             longiOut = Math.Atan2(Yin, Xin) * 180d / Math.PI;
             // Closed-form latitude through a parametric angle, without iteration; latitude is in
