@@ -16,7 +16,7 @@ namespace WelroLin
         private double[] m_arr1mul7WuCha;
         private double[] m_XYZingTargetBy7paraing;
         private double[] m_subValueXsX_YsY_ZsZ;
-        private double[,] matrix12mul7When4pts;
+        private double[,] designMatrix;
 
         //输入的 源坐标是GRS80XYZ，目标是54XYZ
         public NORRIMEX7Para CalcBig7ParaByXYZandXYZ(List<double> xSrt, List<double> ySrt, List<double> zSrt, List<double> xDes, List<double> yDes, List<double> zDes)
@@ -47,7 +47,7 @@ namespace WelroLin
             m_LenMul3 = arrPointsSource1.Length * 3;
             m_7paraInit0 = new double[7];
             m_arr1mul7WuCha = new double[7];
-            matrix12mul7When4pts = new double[m_LenMul3, 7];
+            designMatrix = new double[m_LenMul3, 7];
             m_subValueXsX_YsY_ZsZ = new double[m_LenMul3];
             m_XYZingTargetBy7paraing = new double[m_LenMul3];
             //设置初始值
@@ -84,7 +84,7 @@ namespace WelroLin
                 iCount++;
 
                 //计算误差方程的系数 为了得到矩阵A
-                calc_matrix12mul7When4pts();
+                calcDesignMatrix();
 
                 //为了得到目标坐标，XYZ的新的值
                 m_XYZingTargetBy7paraing = calTargetPointsXYZ(m_7paraInit0);
@@ -103,7 +103,7 @@ namespace WelroLin
 
                 // 构造动态矩阵的过程中，实际上构成了7个等式 公式可查看文档word 。
 
-                matB = new Matrix(matrix12mul7When4pts);
+                matB = new Matrix(designMatrix);
                 matY = new Matrix(m_LenMul3, 1, m_subValueXsX_YsY_ZsZ);
 
                 LEquations leq = new LEquations(matB, matY);
@@ -171,7 +171,7 @@ namespace WelroLin
          (7) 结果7参数返回
          */
 
-        private void calc_matrix12mul7When4pts()
+        private void calcDesignMatrix()
         {
             // Fills the 3n×7 Jacobian of the Bursa model at the current parameters; column order
             // is DX,DY,DZ,WX,WY,WZ,scale.
@@ -213,31 +213,31 @@ namespace WelroLin
                 double zByWZ = scale * (-r32 * pt.X + r31 * pt.Y);
                 double zRotated = r31 * pt.X + r32 * pt.Y + r33 * pt.Z;
 
-                matrix12mul7When4pts[3 * i, 0] = 1.0;
-                matrix12mul7When4pts[3 * i, 1] = 0.0;
-                matrix12mul7When4pts[3 * i, 2] = 0.0;
-                matrix12mul7When4pts[3 * i, 3] = 0.0;
-                matrix12mul7When4pts[3 * i, 4] = xByWY;
-                matrix12mul7When4pts[3 * i, 5] = xByWZ;
-                matrix12mul7When4pts[3 * i, 6] = xRotated;
+                designMatrix[3 * i, 0] = 1.0;
+                designMatrix[3 * i, 1] = 0.0;
+                designMatrix[3 * i, 2] = 0.0;
+                designMatrix[3 * i, 3] = 0.0;
+                designMatrix[3 * i, 4] = xByWY;
+                designMatrix[3 * i, 5] = xByWZ;
+                designMatrix[3 * i, 6] = xRotated;
 
-                matrix12mul7When4pts[3 * i + 1, 0] = 0.0;
-                matrix12mul7When4pts[3 * i + 1, 1] = 1.0;
-                matrix12mul7When4pts[3 * i + 1, 2] = 0.0;
+                designMatrix[3 * i + 1, 0] = 0.0;
+                designMatrix[3 * i + 1, 1] = 1.0;
+                designMatrix[3 * i + 1, 2] = 0.0;
                 // The WX column is taken from rotated Y and Z components times scale; the X row
                 // leaves it at zero.
-                matrix12mul7When4pts[3 * i + 1, 3] = scale * zRotated;
-                matrix12mul7When4pts[3 * i + 1, 4] = yByWY;
-                matrix12mul7When4pts[3 * i + 1, 5] = yByWZ;
-                matrix12mul7When4pts[3 * i + 1, 6] = yRotated;
+                designMatrix[3 * i + 1, 3] = scale * zRotated;
+                designMatrix[3 * i + 1, 4] = yByWY;
+                designMatrix[3 * i + 1, 5] = yByWZ;
+                designMatrix[3 * i + 1, 6] = yRotated;
 
-                matrix12mul7When4pts[3 * i + 2, 0] = 0.0;
-                matrix12mul7When4pts[3 * i + 2, 1] = 0.0;
-                matrix12mul7When4pts[3 * i + 2, 2] = 1.0;
-                matrix12mul7When4pts[3 * i + 2, 3] = -scale * yRotated;
-                matrix12mul7When4pts[3 * i + 2, 4] = zByWY;
-                matrix12mul7When4pts[3 * i + 2, 5] = zByWZ;
-                matrix12mul7When4pts[3 * i + 2, 6] = zRotated;
+                designMatrix[3 * i + 2, 0] = 0.0;
+                designMatrix[3 * i + 2, 1] = 0.0;
+                designMatrix[3 * i + 2, 2] = 1.0;
+                designMatrix[3 * i + 2, 3] = -scale * yRotated;
+                designMatrix[3 * i + 2, 4] = zByWY;
+                designMatrix[3 * i + 2, 5] = zByWZ;
+                designMatrix[3 * i + 2, 6] = zRotated;
             }
         }
 

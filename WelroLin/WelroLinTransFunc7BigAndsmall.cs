@@ -51,7 +51,7 @@ namespace WelroLin
         /// computed coordinate with respect to the shifts (columns 0-2), the rotations (3-5) and
         /// the scale factor (6).
         /// </summary>
-        private double[,] matrix12mul7When4pts; //	7个参数改正数的系数矩阵
+        private double[,] designMatrix; //	7个参数改正数的系数矩阵
         /// <summary>
         /// 通过两组三维坐标点位计算大七参数
         /// </summary>
@@ -94,7 +94,7 @@ namespace WelroLin
             m_7paraInit0 = new double[7];
 
             m_arr1mul7WuCha = new double[7];
-            matrix12mul7When4pts = new double[m_LenMul3, 7];
+            designMatrix = new double[m_LenMul3, 7];
             m_subValueXsX_YsY_ZsZ = new double[m_LenMul3];
             m_XYZingTargetBy7paraing = new double[m_LenMul3];
             // Starting guess: shifts of 10, rotations of 0.1 rad and a scale factor of 1 (a
@@ -125,7 +125,7 @@ namespace WelroLin
                 if (pass >= 100) break;
                 pass++;
                 //	计算根据每个源点计算的新向目标点的系数矩阵 注 共和目标点同数
-                calc_matrix12mul7When4pts();
+                calcDesignMatrix();
                 //	计算目标点地心坐标系统			
                 m_XYZingTargetBy7paraing = calTargetPointsXYZ(m_7paraInit0);
 
@@ -144,7 +144,7 @@ namespace WelroLin
 
                 // Gauss-Newton step: solve A·v ≈ L in the least-squares sense for a correction v
                 // to the seven parameters.
-                Matrix A = new Matrix(matrix12mul7When4pts);
+                Matrix A = new Matrix(designMatrix);
                 Matrix L = new Matrix(m_LenMul3, 1, m_subValueXsX_YsY_ZsZ);
 
                 LEquations equations = new LEquations(A, L);
@@ -207,7 +207,7 @@ namespace WelroLin
             return result;
         }
         //	计算七参数解算中的矩阵
-        private void calc_matrix12mul7When4pts()
+        private void calcDesignMatrix()
         {
             // fA11 to fA33 are the rotation matrix built in calcNewPointBy7BigPara, at the current
             // rotations. The derivatives below are built from them so that they
@@ -243,33 +243,33 @@ namespace WelroLin
 
                 // X row: the first rotation does not appear in row one of the matrix, so its
                 // derivative is 0, and the scale derivative is the unscaled rotated X.
-                matrix12mul7When4pts[3 * i, 0] = 1;
-                matrix12mul7When4pts[3 * i, 1] = 0;
-                matrix12mul7When4pts[3 * i, 2] = 0;
-                matrix12mul7When4pts[3 * i, 3] = 0;
-                matrix12mul7When4pts[3 * i, 4] = xByWY;
-                matrix12mul7When4pts[3 * i, 5] = xByWZ;
-                matrix12mul7When4pts[3 * i, 6] = xRotated;
+                designMatrix[3 * i, 0] = 1;
+                designMatrix[3 * i, 1] = 0;
+                designMatrix[3 * i, 2] = 0;
+                designMatrix[3 * i, 3] = 0;
+                designMatrix[3 * i, 4] = xByWY;
+                designMatrix[3 * i, 5] = xByWZ;
+                designMatrix[3 * i, 6] = xRotated;
 
                 // Y row: differentiating row two by the first rotation yields row three of the
                 // matrix, hence the scale factor times the unscaled rotated Z.
-                matrix12mul7When4pts[3 * i + 1, 0] = 0;
-                matrix12mul7When4pts[3 * i + 1, 1] = 1;
-                matrix12mul7When4pts[3 * i + 1, 2] = 0;
-                matrix12mul7When4pts[3 * i + 1, 3] = m_7paraInit0[6] * zRotated;
-                matrix12mul7When4pts[3 * i + 1, 4] = yByWY;
-                matrix12mul7When4pts[3 * i + 1, 5] = yByWZ;
-                matrix12mul7When4pts[3 * i + 1, 6] = yRotated;
+                designMatrix[3 * i + 1, 0] = 0;
+                designMatrix[3 * i + 1, 1] = 1;
+                designMatrix[3 * i + 1, 2] = 0;
+                designMatrix[3 * i + 1, 3] = m_7paraInit0[6] * zRotated;
+                designMatrix[3 * i + 1, 4] = yByWY;
+                designMatrix[3 * i + 1, 5] = yByWZ;
+                designMatrix[3 * i + 1, 6] = yRotated;
 
                 // Z row: differentiating row three by the first rotation yields minus row two,
                 // hence minus the scale factor times the unscaled rotated Y.
-                matrix12mul7When4pts[3 * i + 2, 0] = 0;
-                matrix12mul7When4pts[3 * i + 2, 1] = 0;
-                matrix12mul7When4pts[3 * i + 2, 2] = 1;
-                matrix12mul7When4pts[3 * i + 2, 3] = -m_7paraInit0[6] * yRotated;
-                matrix12mul7When4pts[3 * i + 2, 4] = zByWY;
-                matrix12mul7When4pts[3 * i + 2, 5] = zByWZ;
-                matrix12mul7When4pts[3 * i + 2, 6] = zRotated;
+                designMatrix[3 * i + 2, 0] = 0;
+                designMatrix[3 * i + 2, 1] = 0;
+                designMatrix[3 * i + 2, 2] = 1;
+                designMatrix[3 * i + 2, 3] = -m_7paraInit0[6] * yRotated;
+                designMatrix[3 * i + 2, 4] = zByWY;
+                designMatrix[3 * i + 2, 5] = zByWZ;
+                designMatrix[3 * i + 2, 6] = zRotated;
             }
         }
         //	计算一组 位置坐标系统的 目标点坐标系里的坐标
