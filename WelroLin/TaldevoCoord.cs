@@ -111,9 +111,9 @@ namespace WelroLin
             liOut.Add("Z平移(m): " + pa7.DZ.ToString("F4"));
             // Radians to arcseconds multiplies by 180·3600/π ≈ 206264.806, so 1e-5 rad is written
             // as about 2.0626 seconds.
-            liOut.Add("X旋转(秒): " + (pa7.WX * 180.0 * 3600.0 / System.Math.PI).ToString("F14"));
-            liOut.Add("Y旋转(秒): " + (pa7.WY * 180.0 * 3600.0 / System.Math.PI).ToString("F14"));
-            liOut.Add("Z旋转(秒): " + (pa7.WZ * 180.0 * 3600.0 / System.Math.PI).ToString("F14"));
+            liOut.Add("X旋转(秒): " + (pa7.WX * 180.0 * 3600.0 / Math.PI).ToString("F14"));
+            liOut.Add("Y旋转(秒): " + (pa7.WY * 180.0 * 3600.0 / Math.PI).ToString("F14"));
+            liOut.Add("Z旋转(秒): " + (pa7.WZ * 180.0 * 3600.0 / Math.PI).ToString("F14"));
             // K is written unconverted under a ppm label.
             liOut.Add("尺度(PPM): " + pa7.K.ToString("F14"));
             saveLiStringToTxt(liOut, pathToSave);
@@ -128,7 +128,7 @@ namespace WelroLin
             List<string> liOut = new List<string>();
             liOut.Add("X平移(m): " + pa4.Xdelta.ToString("F4"));
             liOut.Add("Y平移(m): " + pa4.Ydelta.ToString("F4"));
-            liOut.Add("坐标系旋转(度): " + (pa4.Rotate * 180.0 / System.Math.PI).ToString("F14"));
+            liOut.Add("坐标系旋转(度): " + (pa4.Rotate * 180.0 / Math.PI).ToString("F14"));
             liOut.Add("尺度(接近1): " + pa4.Scale.ToString("F14"));
             saveLiStringToTxt(liOut, pathToSave);
         }
@@ -192,9 +192,9 @@ namespace WelroLin
 
             // The file gives the rotation in arcseconds and it is kept in radians: 1.5″ × π / 3600
             // / 180 ≈ 7.272e-6 rad.
-            paraOut.rx7 = parseDouble(getRightStringWhenColon(Allline[23])) * System.Math.PI/ 3600.0 / 180.0;
-            paraOut.ry7 = parseDouble(getRightStringWhenColon(Allline[24])) * System.Math.PI/ 3600.0 / 180.0;
-            paraOut.rz7 = parseDouble(getRightStringWhenColon(Allline[25])) * System.Math.PI/ 3600.0 / 180.0;
+            paraOut.rx7 = parseDouble(getRightStringWhenColon(Allline[23])) * Math.PI/ 3600.0 / 180.0;
+            paraOut.ry7 = parseDouble(getRightStringWhenColon(Allline[24])) * Math.PI/ 3600.0 / 180.0;
+            paraOut.rz7 = parseDouble(getRightStringWhenColon(Allline[25])) * Math.PI/ 3600.0 / 180.0;
             paraOut.sc7 = parseDouble(getRightStringWhenColon(Allline[26]));
 
             paraOut.IsUsing4para = getBoolTrueOrFalse(getRightStringWhenColon(Allline[27]));
@@ -202,7 +202,7 @@ namespace WelroLin
             paraOut.dy4 = parseDouble(getRightStringWhenColon(Allline[29]));
             // The four-parameter rotation is read in degrees and kept in radians; 0.5° becomes
             // about 0.0087266 rad.
-            paraOut.r4 = parseDouble(getRightStringWhenColon(Allline[30]))*System.Math.PI/ 180.0;
+            paraOut.r4 = parseDouble(getRightStringWhenColon(Allline[30]))*Math.PI/ 180.0;
             paraOut.sc4 = parseDouble(getRightStringWhenColon(Allline[31]));
 
             paraOut.IsUsingHeiFix = getBoolTrueOrFalse(getRightStringWhenColon(Allline[32]));
@@ -317,13 +317,13 @@ namespace WelroLin
             htmpTitle = "dz7:" + paraIn.dz7.ToString("F14");
             liOut.Add(htmpTitle);
 
-            htmpTitle = "rx7(秒):" + (paraIn.rx7 * 180.0 * 3600.0 / System.Math.PI).ToString("F14");
+            htmpTitle = "rx7(秒):" + (paraIn.rx7 * 180.0 * 3600.0 / Math.PI).ToString("F14");
             liOut.Add(htmpTitle);
 
-            htmpTitle = "ry7:" + (paraIn.ry7 * 180.0 * 3600.0 / System.Math.PI).ToString("F14");
+            htmpTitle = "ry7:" + (paraIn.ry7 * 180.0 * 3600.0 / Math.PI).ToString("F14");
             liOut.Add(htmpTitle);
 
-            htmpTitle = "rz7:" + (paraIn.rz7 * 180.0 * 3600.0 / System.Math.PI).ToString("F14");
+            htmpTitle = "rz7:" + (paraIn.rz7 * 180.0 * 3600.0 / Math.PI).ToString("F14");
             liOut.Add(htmpTitle);
 
             htmpTitle = "sc7(ppm):" + paraIn.sc7.ToString("F14");
@@ -341,7 +341,7 @@ namespace WelroLin
             htmpTitle = "dy4:" + paraIn.dy4.ToString("F4");
             liOut.Add(htmpTitle);
 
-            htmpTitle = "r4(度):" + (paraIn.r4 * 180.0 / System.Math.PI).ToString("F14");
+            htmpTitle = "r4(度):" + (paraIn.r4 * 180.0 / Math.PI).ToString("F14");
             liOut.Add(htmpTitle);
 
             htmpTitle = "sc4(接近1):" + paraIn.sc4.ToString("F14");
@@ -518,12 +518,12 @@ namespace WelroLin
             set
             {
                 rad = value;
-                double dd = rad * 180.0 / System.Math.PI;
+                double dd = rad * 180.0 / Math.PI;
                 d = (int)dd;
                 // Keeps a value just below a whole degree from showing as 59′59.9999″: for dd =
                 // 29.99999999, d is 29, d + 1 − dd ≈ 1e-8 ≤ 1e-7, so d and dd become 30 and m and
                 // s become 0.
-                if (dd > 0 && System.Math.Abs(d + 1 - dd) <= 1e-7)
+                if (dd > 0 && Math.Abs(d + 1 - dd) <= 1e-7)
                 {
                     d += 1;
                     dd = d;
@@ -577,7 +577,7 @@ namespace WelroLin
                         // Here rad is set straight from the text, and the finally block skips the
                         // rebuild, so the given radians are kept exactly.
                         this.rad = double.Parse(strSource);
-                        double dd = rad * 180.0 / System.Math.PI;
+                        double dd = rad * 180.0 / Math.PI;
                         d = (int)dd;
                         m = (int)((dd - d) * 60);
                         s = ((dd - d) - m / 60.0) * 3600;
@@ -609,7 +609,7 @@ namespace WelroLin
                 // Rebuilds radians from the parts for every layout except Radian: 120:30:00 gives
                 // 120.5° ≈ 2.10312 rad.
                 if (strStringType != StringType.Radian)
-                    rad = (d + m / 60.0 + s / 3600.0) * System.Math.PI / 180.0;
+                    rad = (d + m / 60.0 + s / 3600.0) * Math.PI / 180.0;
             }
             return bResult;
         }
