@@ -210,8 +210,8 @@ namespace WelroLin
         private void calcDesignMatrix()
         {
             // fA11 to fA33 are the rotation matrix built in calcNewPointBy7BigPara, at the current
-            // rotations. The derivatives below are built from them so that they
-            // match that forward model.
+            // rotations. The derivatives below are built from them so that they match that forward
+            // model.
             double[] par0 = m_7paraInit0;
             double fA11 = Math.Cos(par0[4]) * Math.Cos(par0[5]);
             double fA12 = Math.Cos(par0[4]) * Math.Sin(par0[5]);
@@ -225,8 +225,8 @@ namespace WelroLin
 
             // For each point, the *ByWY, *ByWZ and *Rotated values are derivatives of the x, y and z
             // rows with respect to the second rotation, the third rotation and the scale factor. The
-            // rotation derivatives carry the scale factor
-            // because the forward model scales after rotating.
+            // rotation derivatives carry the scale factor because the forward model scales after
+            // rotating.
             for (int i = 0; i < m_LenMul3 / 3; i++)
             {
                 double xByWY = par0[6] * (-Math.Sin(par0[4]) * Math.Cos(par0[5]) * m_arrPointsSource[i].X - Math.Sin(par0[4]) * Math.Sin(par0[5]) * m_arrPointsSource[i].Y - Math.Cos(par0[4]) * m_arrPointsSource[i].Z);
